@@ -1,0 +1,128 @@
+using mCore;
+using UnityEngine;
+
+namespace com.bribevex.Common
+{
+	public class PlayerPrefsSystem : Singleton<PlayerPrefsSystem> {
+
+		public void Clear() {
+			PlayerPrefs.DeleteAll ();
+		}
+
+		public void Save() {
+			PlayerPrefs.Save ();
+		}
+
+		public void DeletePref(string key) {
+			PlayerPrefs.DeleteKey (key);
+		}
+		
+		public bool HasPref(string key) {
+			return PlayerPrefs.HasKey (key);
+		}
+
+		public void SetInt(string key, int value, bool isSaveImmediately = true) {
+			SetValue (key, value, isSaveImmediately);
+		}
+
+		public int GetInt(string key, int defaultValue = -1) {
+			return GetValue (key, defaultValue);
+		}
+
+		public void SetFloat(string key, float value, bool isSaveImmediately = true) {
+			SetValue (key, value, isSaveImmediately);
+		}
+		
+		public float GetFloat(string key, float defaultValue = 0) {
+			return GetValue (key, defaultValue);
+		}
+		
+		public void SetString(string key, string value, bool isSaveImmediately = true) {
+			SetValue (key, value, isSaveImmediately);
+		}
+
+
+		public string GetString(string key, string defaultValue = "") {
+			return (string)GetValue (key, defaultValue);
+		}
+
+		public void SetValueList(string key, int[] value, bool isSaveImmediately = true) {
+			SetValueArray(key, value, isSaveImmediately);
+		}
+
+		public int[] GetValueList(string key,int count,int defaultValue= -1) {
+			return GetValueArray(key,count,defaultValue);
+		}
+
+		public void SetValueList(string key, float[] value, bool isSaveImmediately = true) {
+			SetValueArray(key, value, isSaveImmediately);
+		}
+
+		public float[] GetValueList(string key,int count,float defaultValue= 0) {
+			return GetValueArray(key,count,defaultValue);
+		}
+
+
+		public void SetValueList(string key, string[] value, bool isSaveImmediately = true) {			
+			SetValueArray(key, value, isSaveImmediately);	
+		}
+
+		
+		public string[] GetValueList(string key,int count,string defaultValue= "") {
+			return GetValueArray(key,count,defaultValue);
+		}
+
+		private void SetValue<T>(string key, T value, bool isSaveImmediately = true) {
+			System.Type type = value.GetType();
+			if (typeof(int) == type) {
+				PlayerPrefs.SetInt (key, (int)((object)value));
+			} else if (typeof(float) == type) {
+				PlayerPrefs.SetFloat (key, (float)((object)value));
+			} else if (typeof(string) == type) {
+				PlayerPrefs.SetString (key,(string)((object)value));
+			}
+			if (isSaveImmediately)
+				Save ();
+		}
+		
+		private T GetValue<T>(string key, T defaultValue) {
+			object objValue = defaultValue;
+			System.Type type = defaultValue.GetType ();
+			if (typeof(int) == type) {
+				objValue = PlayerPrefs.GetInt (key, (int)((object)defaultValue));
+			}
+			else if(typeof(float) == type)
+			{
+				objValue = PlayerPrefs.GetFloat (key, (float)((object)defaultValue));
+			}
+			else if(typeof(string) == type)
+			{
+				objValue = PlayerPrefs.GetString (key, (string)((object)defaultValue));
+			}
+
+			return (T)objValue;
+		}
+
+		private void SetValueArray<T>(string key, T[] value, bool isSaveImmediately = true) {
+			if (value == null) {
+				return;
+			}
+			for (int i = 0; i < value.Length; i++) {
+				SetValue<T>(key + i.ToString(),value[i],false);
+			}
+			if (isSaveImmediately)
+				Save ();
+		}
+
+		private T[] GetValueArray<T>(string key, int count, T defaultValue) {
+			if (count <= 0) {
+				return null;
+			}
+			T[] array = new T[count];
+			for (int i = 0; i < count; i++) {
+				array[i] = GetValue<T>(key + i.ToString(),defaultValue);
+			}
+			return array;
+		}
+	}
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+using strange.extensions.command.impl;
+using strange.extensions.context.api;
+using com.bribevex.Context.UI;
+using com.bribevex.Common;
+using com.bribevex.SDK;
+
+namespace com.bribevex.Context
+{
+    /// <summary>
+    /// Base for commands, giving each one the context view and the shared managers by injection.
+    /// </summary>
+    public class CommandBase : Command, IContextInjectInterface
+    {
+        [Inject(ContextKeys.CONTEXT_VIEW)]
+        public GameObject ContextView { get; set; }
+
+        [Inject]
+        public CommonManager CommonManager { get; set; }
+        /// <summary>
+        /// Shortcut to the data manager held by the injected CommonManager, so it is null until
+        /// injection has run.
+        /// </summary>
+        protected DataManager DataManager
+        {
+            get { return CommonManager.DataManager; }
+        }
+
+
+        [Inject]
+        public UnitySDKManager UnitySDKManager { get; set; }
+
+        [Inject]
+        public UISignalManager UISignalManager { get; set; }
+
+        [Inject]
+        public UIModel UIModel { get; set; }
+
+    }
+}

@@ -1,0 +1,16 @@
+using com.bribevex.Common;
+using com.bribevex.Context.UI;
+
+namespace com.bribevex.Context.Game.GuangBo
+{
+    /// <summary>
+    /// Base for banner mediators; the model and signals are supplied by injection.
+    /// </summary>
+    public abstract class GuangBoBaseUIMediator : UIMediator
+    {
+        [Inject]
+        public GuangBoModel Model { get; set; }
+        [Inject]
+        public GuangBoSignalManager SignalManager { get; set; }
+    }
+}

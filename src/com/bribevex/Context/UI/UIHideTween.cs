@@ -1,0 +1,14 @@
+using DG.Tweening;
+using UnityEngine;
+using com.bribevex.SDK;
+using com.bribevex.Common;
+
+namespace com.bribevex.Context.UI
+{
+    /// <summary>
+    /// Hide tween type with no behaviour of its own beyond TweenBase.
+    /// </summary>
+    public class UIHideTween : TweenBase
+    {
+    }
+}

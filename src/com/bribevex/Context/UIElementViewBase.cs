@@ -1,0 +1,12 @@
+using strange.extensions.mediation.impl;
+using UnityEngine;
+
+namespace com.bribevex.Context
+{
+    /// <summary>
+    /// Base for UI element views.
+    /// </summary>
+    public class UIElementViewBase : UIViewBase
+    {
+    }
+}
