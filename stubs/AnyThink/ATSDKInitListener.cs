@@ -1,0 +1,9 @@
+// Stands in for the AnyThink (TopOn) ad SDK's init listener interface.
+namespace AnyThinkAds.Api
+{
+    public interface ATSDKInitListener
+    {
+        void initSuccess();
+        void initFail(string msg);
+    }
+}

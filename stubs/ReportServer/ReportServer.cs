@@ -1,0 +1,117 @@
+// Stands in for the channel's report server: a small HTTP service on loopback (127.0.0.1, port from env
+// REPORT_SERVER_PORT, default 61822; host and tests may set Port before Start). It answers in plain text:
+//   GET /startclient?...                      -> "ok"
+//   GET /register?playerid=N&...              -> "ok:<username>:<password>" (the same account for the same
+//                                                player), "fail:playerid" unless N is a positive number
+//   GET /login?username=U&password=P&...      -> "ok" for a registered account, else "fail:password"
+// Each request is kept in Requests as "path?query -> answer".
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace ChannelReport
+{
+    public static class ReportServer
+    {
+        private static int _port;
+        private static HttpListener _listener;
+        private static readonly Dictionary<string, string> _passwords = new Dictionary<string, string>();   // username -> password
+        private static readonly Random _random = new Random();
+
+        public static readonly List<string> Requests = new List<string>();
+
+        public static int Port
+        {
+            get
+            {
+                if (_port == 0)
+                {
+                    _port = int.TryParse(Environment.GetEnvironmentVariable("REPORT_SERVER_PORT"), out int port) ? port : 61822;
+                }
+                return _port;
+            }
+            set { _port = value; }
+        }
+
+        public static string BaseUrl
+        {
+            get { return "http://127.0.0.1:" + Port + "/"; }
+        }
+
+        public static void Start()
+        {
+            if (_listener != null)
+            {
+                return;
+            }
+            _listener = new HttpListener();
+            _listener.Prefixes.Add(BaseUrl);
+            _listener.Start();
+            Task.Run(() => Serve(_listener));
+        }
+
+        public static void Stop()
+        {
+            if (_listener != null)
+            {
+                _listener.Close();
+                _listener = null;
+            }
+        }
+
+        private static async Task Serve(HttpListener listener)
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = await listener.GetContextAsync();
+                }
+                catch (Exception)
+                {
+                    return;   // stopped
+                }
+                string answer;
+                lock (Requests)
+                {
+                    answer = Answer(context.Request.Url.AbsolutePath, context.Request.QueryString);
+                    Requests.Add(context.Request.Url.PathAndQuery + " -> " + answer);
+                }
+                context.Response.StatusCode = answer == null ? 404 : 200;
+                byte[] body = Encoding.UTF8.GetBytes(answer ?? "fail:path");
+                context.Response.ContentType = "text/plain; charset=utf-8";
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            }
+        }
+
+        private static string Answer(string path, System.Collections.Specialized.NameValueCollection query)
+        {
+            switch (path)
+            {
+                case "/startclient":
+                    return "ok";
+                case "/register":
+                    if (!long.TryParse(query["playerid"], out long playerId) || playerId <= 0)
+                    {
+                        return "fail:playerid";
+                    }
+                    string username = "player" + playerId;
+                    if (!_passwords.ContainsKey(username))
+                    {
+                        _passwords[username] = _random.Next(100000, 1000000).ToString();
+                    }
+                    return "ok:" + username + ":" + _passwords[username];
+                case "/login":
+                    string password;
+                    return query["username"] != null && _passwords.TryGetValue(query["username"], out password) && password == query["password"]
+                        ? "ok" : "fail:password";
+                default:
+                    return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for Unity's UnityEngine.EventSystems.AbstractEventData.
+namespace UnityEngine.EventSystems
+{
+    public abstract class AbstractEventData
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for Unity's UnityEngine.EventSystems.BaseEventData.
+namespace UnityEngine.EventSystems
+{
+    public class BaseEventData : AbstractEventData
+    {
+    }
+}

@@ -1,0 +1,8 @@
+// Stands in for Unity's UnityEngine.UI.Image: the sprite it shows, kept as data.
+namespace UnityEngine.UI
+{
+    public class Image : MaskableGraphic
+    {
+        public Sprite sprite { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stands in for Unity's UnityEngine.UI.RawImage: the texture it shows, kept as data.
+namespace UnityEngine.UI
+{
+    public class RawImage : MaskableGraphic
+    {
+        public Texture texture { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+// Stands in for Unity's UnityEngine.UI.ScrollRect: setting normalizedPosition raises onValueChanged.
+using UnityEngine.EventSystems;
+using UnityEngine.Events;
+
+namespace UnityEngine.UI
+{
+    public class ScrollRect : UIBehaviour
+    {
+        private Vector2 _normalizedPosition;
+
+        public UnityEvent<Vector2> onValueChanged { get; set; } = new UnityEvent<Vector2>();
+
+        public Vector2 normalizedPosition
+        {
+            get { return _normalizedPosition; }
+            set
+            {
+                _normalizedPosition = value;
+                onValueChanged.Invoke(value);
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// Stands in for Unity's UnityEngine.Canvas: its sorting layer name, kept as data.
+namespace UnityEngine
+{
+    public class Canvas : Behaviour
+    {
+        public string sortingLayerName { get; set; } = "Default";
+    }
+}

@@ -1,0 +1,9 @@
+// Stands in for Unity's UnityEngine.CanvasGroup: alpha and whether it blocks raycasts, kept as data.
+namespace UnityEngine
+{
+    public class CanvasGroup : Behaviour
+    {
+        public float alpha { get; set; } = 1f;
+        public bool blocksRaycasts { get; set; } = true;
+    }
+}

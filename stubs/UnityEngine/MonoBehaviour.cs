@@ -1,0 +1,27 @@
+// Stands in for Unity's engine: UnityEngine.MonoBehaviour, the base of script components (messages found by name, coroutines).
+using System.Collections;
+
+namespace UnityEngine
+{
+    public class MonoBehaviour : Behaviour
+    {
+        internal bool awoken;
+        internal bool started;
+
+        public Coroutine StartCoroutine(IEnumerator routine)
+        {
+            if (!_gameObject.activeInHierarchy)
+            {
+                Debug.LogError("Coroutine couldn't be started because the game object '" + name + "' is inactive!");
+                return null;
+            }
+            Coroutine c = new Coroutine(this, routine);
+            c.Step();
+            if (!c.done)
+            {
+                PlayerLoop.coroutines.Add(c);
+            }
+            return c;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stands in for Unity's engine: UnityEngine.Random (seeded again by PlayerLoop.Reset so runs repeat).
+namespace UnityEngine
+{
+    public static class Random
+    {
+        private static System.Random rng = new System.Random(0);
+
+        // An int in [min, max), as Unity's int overload.
+        public static int Range(int min, int max)
+        {
+            return max <= min ? min : rng.Next(min, max);
+        }
+
+        public static float Range(float min, float max)
+        {
+            return min + (float)rng.NextDouble() * (max - min);
+        }
+
+        internal static void Reset()
+        {
+            rng = new System.Random(0);
+        }
+    }
+}

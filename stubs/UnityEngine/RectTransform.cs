@@ -1,0 +1,11 @@
+// Stands in for Unity's UnityEngine.RectTransform: anchors and offsets, kept as data (no layout).
+namespace UnityEngine
+{
+    public class RectTransform : Transform
+    {
+        public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
+        public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
+        public Vector2 offsetMin { get; set; }
+        public Vector2 offsetMax { get; set; }
+    }
+}
