@@ -1,5 +1,4 @@
 using System.Collections;
-using com.bribevex.GameManager;
 using UnityEngine;
 using com.bribevex.Common;
 using com.bribevex.Context.Game3D;

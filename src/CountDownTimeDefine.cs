@@ -1,4 +1,3 @@
-using UnityEngine;
 
 //时间刻度
 public class CountDownTimeDefine 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using com.bribevex.Common;
-using com.bribevex.ManagerMediator;
+using static com.bribevex.ManagerMediator;
 
 public class CountDownTimeManager : Singleton<CountDownTimeManager>
 {

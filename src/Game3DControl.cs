@@ -1,18 +1,15 @@
 using UnityEngine;
 using System.Collections;
-using System;
 using System.Collections.Generic;
 using DG.Tweening;
 using com.bribevex.Common;
-using com.bribevex.ManagerMediator;
+using static com.bribevex.ManagerMediator;
 using com.bribevex.ChannelSDK;
-using com.bribevex.Context.Game;
 using com.bribevex.Context.Game.Ball;
 using com.bribevex.Context.Game3D;
 using com.bribevex.Context.Game3D.constants;
 using com.bribevex.Context.Game3D.responder;
 using com.bribevex.Context.Game3D.manager;
-using System.Collections.Generic;
 
 public class Game3DControl : MonoBehaviour {
 	public GameObject coverObject;
@@ -590,7 +587,7 @@ public class Game3DControl : MonoBehaviour {
     {
         // Skips when the last red packet was collected less than the configured app time ago. The
         // time is in seconds and is turned into milliseconds here.
-        if(SystemTimeManager.ServerTime - BallModel.Instance.LastGetRedPacketTime < ConfigManager.AppInfoConfig.GetAppRedTime() * 1000)
+        if(SystemTimeManager.ServerTime - BallModel.Instance.LastGetRedPacketTime < com.bribevex.Common.ConfigManager.AppInfoConfig.GetAppRedTime() * 1000)
         {
             return;
         }

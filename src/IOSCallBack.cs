@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
-using System.Text;
 using UnityEngine;
 using com.bribevex.Common;
-using com.bribevex.ManagerMediator;
+using static com.bribevex.ManagerMediator;
 using com.bribevex.Context.UI;
 using com.bribevex.ChannelSDK;
 
@@ -50,7 +49,7 @@ public class IOSCallBack
         dict.Add("f", com.bribevex.Common.ConfigManager.AppInfoConfig.GetAppFValue());
         dict.Add("timestamp", ("" + timestamp));
 
-		dict.Add("gameid", ""+com.bribevex.ManagerMediator.ConfigManager.ChannelConfig.EvmeRioThirdRegGameId);
+		dict.Add("gameid", ""+com.bribevex.ManagerMediator.ConfigManager.ChannelConfig.FeiDouThirdRegGameId);
 		dict.Add("uid", uid);
 		dict.Add("channel_code", "");
         param = paramBuilder(dict);

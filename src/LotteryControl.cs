@@ -1,12 +1,8 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using com.bribevex.ManagerMediator;
+using static com.bribevex.ManagerMediator;
 using com.bribevex.SDK;
-using com.bribevex.UI.UtilityBase;
-using DG.Tweening;
 using UnityEngine;
-using UnityEngine.UI;
 
 public class LotteryControl : MonoBehaviour
 {

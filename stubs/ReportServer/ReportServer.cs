@@ -1,5 +1,5 @@
 // Stands in for the channel's report server: a small HTTP service on loopback (127.0.0.1, port from env
-// REPORT_SERVER_PORT, default 61822; host and tests may set Port before Start). It answers in plain text:
+// REPORT_SERVER_PORT, default 8080, as AppInfoConfig.json's ServerBaseURL; host and tests may set Port before Start). It answers in plain text:
 //   GET /startclient?...                      -> "ok"
 //   GET /register?playerid=N&...              -> "ok:<username>:<password>" (the same account for the same
 //                                                player), "fail:playerid" unless N is a positive number
@@ -28,7 +28,7 @@ namespace ChannelReport
             {
                 if (_port == 0)
                 {
-                    _port = int.TryParse(Environment.GetEnvironmentVariable("REPORT_SERVER_PORT"), out int port) ? port : 61822;
+                    _port = int.TryParse(Environment.GetEnvironmentVariable("REPORT_SERVER_PORT"), out int port) ? port : 8080;
                 }
                 return _port;
             }

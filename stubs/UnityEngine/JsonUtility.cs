@@ -15,6 +15,7 @@ namespace UnityEngine
         {
             ContractResolver = new UnityFieldResolver(),
             ConstructorHandling = ConstructorHandling.AllowNonPublicDefaultConstructor,
+            ObjectCreationHandling = ObjectCreationHandling.Replace,
         };
 
         public static T FromJson<T>(string json)

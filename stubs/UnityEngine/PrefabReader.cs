@@ -30,7 +30,7 @@ namespace UnityEngine
                 List<string> tokens = Tokenize(line.Trim());
                 if (!char.IsWhiteSpace(line[0]))
                 {
-                    string path = tokens[0];
+                    string path = tokens[0].StartsWith("\"") ? Unquote(tokens[0]) : tokens[0];
                     int slash = path.LastIndexOf('/');
                     GameObject go = new GameObject(path.Substring(slash + 1), false);
                     if (slash >= 0)

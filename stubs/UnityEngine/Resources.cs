@@ -18,7 +18,7 @@
 //     <path> is the names from the root down, joined by '/': "Ball", "Ball/Model", "Ball/Model/Text".
 //     The first object line is the root; a parent's line comes before its children's lines.
 //     Children keep the order of their lines. Objects are active unless marked "inactive".
-//     Names may not hold spaces or '/'.
+//     Names may not hold '/'; a path whose names hold spaces is written in quotes ("A/Scroll View").
 //
 //   Component line (indented by spaces or a tab):   <Type> [<member>=<value> ...]
 //     <Type> is a class name: full ("com.bribevex.Foo") or simple ("BallControl", "SphereCollider"),

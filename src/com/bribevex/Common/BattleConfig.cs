@@ -1,10 +1,6 @@
 using System;
 using com.bribevex.SDK;
 using UnityEngine;
-using DataPacker;
-using com.bribevex.BattleInterface;
-using com.bribevex.TicketOrder.Data;
-using com.bribevex.Login;
 
 namespace com.bribevex.Common
 {

@@ -1,9 +1,3 @@
-using com.bribevex.SDK;
-using UnityEngine;
-using DataPacker;
-using com.bribevex.BattleInterface;
-using com.bribevex.TicketOrder.Data;
-using com.bribevex.Login;
 
 namespace com.bribevex.Common
 {

@@ -1,4 +1,3 @@
-using com.bribevex.SDK;
 
 namespace com.bribevex.Common
 {

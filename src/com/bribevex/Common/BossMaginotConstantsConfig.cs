@@ -1,5 +1,3 @@
-using UnityEngine;
-using DataPacker;
 
 namespace com.bribevex.Common
 {

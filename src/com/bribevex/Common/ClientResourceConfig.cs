@@ -1,4 +1,3 @@
-using UnityEngine;
 using System;
 
 namespace com.bribevex.Common

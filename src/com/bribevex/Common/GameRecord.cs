@@ -1,9 +1,4 @@
-using UnityEngine;
-using UnityEngine.SceneManagement;
-using DataPacker;
 using com.bribevex.Context.UI;
-using UnityEngine;
-using com.bribevex.Context.Game.Ball;
 
 namespace com.bribevex.Common
 {
@@ -155,11 +150,11 @@ namespace com.bribevex.Common
 		}
 
 		private string Load(string key) {
-			return mCore.Singleton<PlayerPrefsSystem>.Instance.GetString( key,"");
+			return Singleton<PlayerPrefsSystem>.Instance.GetString( key,"");
 		}
 
 		private void Save(string sKey,string sValue) {
-			mCore.Singleton<PlayerPrefsSystem>.Instance.SetString( sKey, sValue );
+			Singleton<PlayerPrefsSystem>.Instance.SetString( sKey, sValue );
 		}
 		
 		public void SetSystemSettingPlayerInfo(int lastServerId,string playerName = "", string playerLevel = "")

@@ -1,6 +1,4 @@
-using com.bribevex.SDK;
 using UnityEngine;
-using DataPacker;
 namespace com.bribevex.Common
 {
     /// <summary>

@@ -6,11 +6,9 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using com.bribevex.Context.UI;
-using com.bribevex.Database;
 using com.bribevex.SDK;
 using UnityEngine;
 using UnityEngine.UI;
-using Object = UnityEngine.Object;
 
 namespace com.bribevex.Common
 {
@@ -909,9 +907,26 @@ namespace com.bribevex.Common
             }
         }
 
+        // 将filePath下的日志按文件名顺序合并成filePath旁边的一个文件
         private string MergeAllLogFileIntoOne(string filePath)
         {
-            return string.Empty;
+            if (!Directory.Exists(filePath))
+            {
+                return string.Empty;
+            }
+
+            var targetPath = filePath + ".log";
+            var files = Directory.GetFiles(filePath);
+            Array.Sort(files, StringComparer.Ordinal);
+            using (var target = File.Create(targetPath))
+            {
+                foreach (var file in files)
+                {
+                    var bytes = File.ReadAllBytes(file);
+                    target.Write(bytes, 0, bytes.Length);
+                }
+            }
+            return targetPath;
         }
 
         private void DirectoryCreate(string dirName)

@@ -1,4 +1,3 @@
-using mCore;
 using UnityEngine;
 
 namespace com.bribevex.Common

@@ -1,13 +1,8 @@
-using System;
-using System.Collections.Generic;
 using com.bribevex.Context.Game.Ball;
-using com.bribevex.Context.Game.Ball.View;
-using DataPacker;
 
 namespace com.bribevex.Common
 {
 	using System.Collections.Generic;
-	using DataPacker;
 
 	public class RoleSetting : JsonData
 	{

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 #if UNITY_EDITOR

@@ -1,4 +1,3 @@
-using UnityEngine;
 using strange.extensions.context.impl;
 
 namespace com.bribevex.Context

@@ -2,8 +2,6 @@ using UnityEngine;
 using strange.extensions.mediation.impl;
 using strange.extensions.context.api;
 using com.bribevex.Context.UI;
-using com.bribevex.Common;
-using com.bribevex.SDK;
 
 namespace com.bribevex.Context
 {

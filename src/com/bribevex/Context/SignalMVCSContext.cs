@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using strange.extensions.mediation.impl;
 using strange.extensions.context.impl;
 using strange.extensions.context.api;
 using strange.extensions.signal.impl;

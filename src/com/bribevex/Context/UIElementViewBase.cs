@@ -1,5 +1,3 @@
-using strange.extensions.mediation.impl;
-using UnityEngine;
 
 namespace com.bribevex.Context
 {

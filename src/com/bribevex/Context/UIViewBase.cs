@@ -1,6 +1,3 @@
-using UnityEngine;
-using strange.extensions.mediation.impl;
-using strange.extensions.context.api;
 
 namespace com.bribevex.Context
 {

@@ -1,6 +1,5 @@
 using com.bribevex.Common;
 using com.bribevex.SDK.UI;
-using com.bribevex.Context.UI;
 using UnityEngine.UI;
 
 namespace com.bribevex.Context.UI

@@ -1,5 +1,4 @@
 using com.bribevex.SDK.UI;
-using com.bribevex.Context.UI;
 using com.bribevex.Common;
 using UnityEngine.UI;
 

@@ -1,5 +1,3 @@
-using strange.extensions.mediation.impl;
-
 namespace com.bribevex.Context.UI
 {
     /// <summary>

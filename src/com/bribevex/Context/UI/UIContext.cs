@@ -1,6 +1,4 @@
-using strange.extensions.command.api;
 using com.bribevex.Common;
-using com.bribevex.Context.Game.UI;
 using UnityEngine;
 
 namespace com.bribevex.Context.UI

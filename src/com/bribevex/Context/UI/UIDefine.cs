@@ -1,17 +1,10 @@
-using com.bribevex.Context.Game;
 using com.bribevex.Context.Game.Ball;
-using com.bribevex.Context.Game.Player;
-using com.bribevex.Context.Game.Sound;
-using com.bribevex.Context.Game.Activity;
 using com.bribevex.Context.Game.Login;
 using com.bribevex.Context.Game.Scene;
-using com.bribevex.Activity;
 using System;
 using System.Collections.Generic;
 
 using UnityEngine;
-using com.bribevex.Common;
-using com.bribevex.Client;
 
 namespace com.bribevex.Context.UI
 {

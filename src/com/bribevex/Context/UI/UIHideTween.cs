@@ -1,7 +1,4 @@
-using DG.Tweening;
-using UnityEngine;
 using com.bribevex.SDK;
-using com.bribevex.Common;
 
 namespace com.bribevex.Context.UI
 {

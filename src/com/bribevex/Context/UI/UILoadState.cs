@@ -1,5 +1,4 @@
 using com.bribevex.SDK;
-using UnityEngine;
 
 namespace com.bribevex.Context.UI
 {

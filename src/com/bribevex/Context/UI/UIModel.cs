@@ -5,13 +5,8 @@ using UnityEngine.UI;
 using com.bribevex.SDK;
 using com.bribevex.Common;
 using com.bribevex.SDK.UI;
-using DG.Tweening;
 using System;
 using Wintellect.PowerCollections;
-using TMPro;
-using com.bribevex.Net;
-using System.Runtime.CompilerServices;
-using Butterfly.Data.Interface;
 
 namespace com.bribevex.Context.UI
 {

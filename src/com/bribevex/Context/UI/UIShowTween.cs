@@ -1,7 +1,4 @@
-using UnityEngine;
-using DG.Tweening;
 using com.bribevex.SDK;
-using com.bribevex.Common;
 
 namespace com.bribevex.Context.UI
 {

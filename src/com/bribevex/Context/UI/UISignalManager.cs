@@ -1,6 +1,5 @@
 using strange.extensions.signal.impl;
 using com.bribevex.Common;
-using com.bribevex.Context.Game.UI;
 using com.bribevex.SDK;
 using UnityEngine;
 

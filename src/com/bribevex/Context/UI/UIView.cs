@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using com.bribevex.Common;
-using com.bribevex.Context.Game;
 using com.bribevex.SDK;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -82,7 +81,7 @@ namespace com.bribevex.Context.UI
             get { return _rectTransform ?? (_rectTransform = GetComponent<RectTransform>()); }
         }
 
-        public ShowParam ShowParams { get; private set; }
+        public ShowParam ShowParams { get; private set; } = new ShowParam(null);
 
         public bool IsBackOpen { get; private set; }
 
@@ -670,7 +669,7 @@ namespace com.bribevex.Context.UI
                 return _params[index] is T;
             }
 
-            public T GetParam<T>(int index, T defaultValue)
+            public T GetParam<T>(int index = 0, T defaultValue = default(T))
             {
                 if (index >= 0 && index < _params.Count)
                 {

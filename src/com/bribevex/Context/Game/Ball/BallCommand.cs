@@ -1,4 +1,3 @@
-using com.bribevex.Common;
 
 namespace com.bribevex.Context.Game.Ball
 {

@@ -1,6 +1,3 @@
-using com.bribevex.Common;
-using com.bribevex.Context.UI;
-
 namespace com.bribevex.Context.Game.GuangBo
 {
     /// <summary>

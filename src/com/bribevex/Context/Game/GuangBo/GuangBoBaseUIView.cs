@@ -1,6 +1,4 @@
-using com.bribevex.Common;
 using com.bribevex.Context.UI;
-using UnityEngine;
 
 namespace com.bribevex.Context.Game.GuangBo
 {

@@ -1,6 +1,5 @@
 using com.bribevex.Common;
 using strange.extensions.signal.impl;
-using UnityEngine;
 
 namespace com.bribevex.Context.Game.GuangBo
 {

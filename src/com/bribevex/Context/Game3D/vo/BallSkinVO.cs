@@ -1,4 +1,3 @@
-using System;
 
 namespace com.bribevex.Context.Game3D.vo
 {

@@ -1,0 +1,6 @@
+namespace com.bribevex.Context.Game.Ball
+{
+    public class BallEndUIMediator : UIMediator
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using com.bribevex.Context.UI;
+
+namespace com.bribevex.Context.Game.Ball
+{
+    public class BallLevelUpUIView : UIBaseUIView
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace com.bribevex.Context.UI
+{
+    public class PrivateAgreementUIView : UIBaseUIView
+    {
+    }
+}

@@ -1,0 +1,342 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using com.bribevex;
+using com.bribevex.Common;
+using com.bribevex.Context;
+using com.bribevex.Context.Game.Ball;
+using com.bribevex.Context.Game3D;
+using com.bribevex.Context.Game3D.constants;
+using com.bribevex.Context.Game3D.manager;
+using com.bribevex.Context.Game3D.responder;
+using com.bribevex.Context.UI;
+using UnityEngine;
+using Xunit;
+
+public class BallGameTests
+{
+    // The program's start, as a Unity player runs it: the scene loads, then frames run. A new
+    // save folder unless the last run's save is kept; the game's singletons are those of a new run.
+    private static Scene Start(bool keepSave = false)
+    {
+        PlayerLoop.Reset();
+        Input.SetMouse(Vector3.zero, false);
+        if (!keepSave)
+        {
+            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "ballgame-tests", Path.GetRandomFileName());
+        }
+        Fresh<NResponder>();
+        Fresh<Game3DModelLocator>();
+        Fresh<BallModel>();
+        Fresh<BallSignalManager>();
+        Fresh<UIModel>();
+        Fresh<UISignalManager>();
+        typeof(PrefabPool3DManager).GetField("instanceMap", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        Scene scene = Scene.Load();
+        Program.Tick(0.5f);
+        return scene;
+    }
+
+    private static void Fresh<T>() where T : class
+    {
+        typeof(Singleton<T>).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+    }
+
+    // What an earlier run left in the save: the level and the table.
+    private static void Save(int level, params BallData[] balls)
+    {
+        Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "ballgame-tests", Path.GetRandomFileName());
+        ManagerMediator.CommonManager = new CommonManager();
+        GameRecord record = ManagerMediator.GameRecord;
+        record.RoleId = 1;
+        record.Role.CurrentNum = level;
+        record.Role.BallDatas = balls.ToList();
+        record.SaveRole();
+    }
+
+    private static List<BallControl> TableBalls(Scene scene)
+    {
+        return scene.Game3D.ballContainer.GetComponentsInChildren<BallControl>().Where(b => !b.isNewBall).ToList();
+    }
+
+    private static BallControl Target(Scene scene)
+    {
+        return scene.Game3D.GetComponentsInChildren<BallControl>().Single(b => b.IsDescBall);
+    }
+
+    // Moves a resting ball against another so the physics step makes them touch.
+    private static void Touch(BallControl ball, BallControl other)
+    {
+        ball.transform.position = other.transform.position + new Vector3(0.3f, 0f, 0f);
+        ball.GetComponent<Rigidbody>().WakeUp();
+    }
+
+    private static void Throw(Vector3 direction)
+    {
+        NResponder.Instance.dispatchEvent("castball", new ArrayList { direction.normalized });
+    }
+
+    [Fact]
+    public void GameStartsFreshAndFromASave()
+    {
+        Scene scene = Start();
+        Game3DModelLocator model = Game3DModelLocator.Instance;
+        Assert.Equal((6, 1, 4), (model.level, model.numberFrom, model.numberTo));
+        Assert.Equal(6, Target(scene).value);
+        BallControl wait = model.waitBall.GetComponent<BallControl>();
+        Assert.True(wait.isNewBall && wait.GetComponent<Rigidbody>().isKinematic);
+        // The guide shows the aiming line before any press.
+        Assert.True(scene.Arrow.arrowObject.activeSelf);
+
+        Save(12, new BallData(3, -2f, 0.5f, 1f), new BallData(5, 0f, 0.5f, 2f), new BallData(9, 2f, 0.5f, 1f));
+        scene = Start(keepSave: true);
+        model = Game3DModelLocator.Instance;
+        Assert.Equal((12, 3, 9), (model.level, model.numberFrom, model.numberTo));
+        Assert.Equal(new[] { 3, 5, 9 }, TableBalls(scene).Select(b => b.value));
+        Assert.Equal(new Vector3(0f, 0.5f, 2f), TableBalls(scene)[1].transform.position);
+    }
+
+    [Fact]
+    public void DraggingAimsTheArrowAndReleasingThrowsTheWaitBall()
+    {
+        Scene scene = Start();
+        GameObject wait = Game3DModelLocator.Instance.waitBall;
+        Vector3 ball = Camera.main.WorldToScreenPoint(scene.Arrow.transform.position);
+        Input.SetMouse(new Vector3(ball.x, ball.y - 100f, 0f), true);
+        Program.Tick(Program.FrameTime);
+        Input.SetMouse(new Vector3(ball.x + 300f, ball.y + 300f, 0f), true);
+        Program.Tick(Program.FrameTime);
+        Assert.Equal(45f, scene.Arrow.transform.eulerAngles.y, 2);
+
+        Input.SetMouse(new Vector3(ball.x + 300f, ball.y + 300f, 0f), false);
+        Program.Tick(0.1f);
+        Assert.Null(Game3DModelLocator.Instance.waitBall);
+        Vector3 velocity = wait.GetComponent<Rigidbody>().velocity;
+        Assert.Equal(velocity.x, velocity.z, 1);
+        Assert.True(velocity.z > 1f);
+
+        Program.Tick(0.25f);
+        Assert.Null(Game3DModelLocator.Instance.waitBall);
+        Program.Tick(0.1f);
+        Assert.NotNull(Game3DModelLocator.Instance.waitBall);
+        Assert.NotEqual(wait, Game3DModelLocator.Instance.waitBall);
+    }
+
+    [Fact]
+    public void EqualBallsMergeAndTwoQuickMergesGiveAStar()
+    {
+        Save(6, new BallData(3, -2f, 0.4f, 0f), new BallData(3, 2f, 0.4f, 0f), new BallData(2, -2f, 0.4f, 3f), new BallData(2, 2f, 0.4f, 3f));
+        Scene scene = Start(keepSave: true);
+        List<BallControl> balls = TableBalls(scene);
+        int score = ManagerMediator.GameRecord.Role.CurrentScore;
+        Thread.Sleep(200);
+
+        Touch(balls[0], balls[1]);
+        Program.Tick(Program.FrameTime * 2);
+        Assert.Equal(new[] { 4, 2, 2 }, TableBalls(scene).Select(b => b.value));
+        Assert.Equal(score + 2, ManagerMediator.GameRecord.Role.CurrentScore);
+        Assert.Equal(1, BallModel.Instance.Progress);
+        Assert.DoesNotContain(TableBalls(scene), b => b.buffType == BallBuffType.star);
+
+        Touch(balls[2], balls[3]);
+        Program.Tick(Program.FrameTime * 2);
+        Assert.Equal(new[] { 4, 3 }, TableBalls(scene).Select(b => b.value));
+        Assert.Single(TableBalls(scene), b => b.buffType == BallBuffType.star);
+    }
+
+    [Fact]
+    public void ReachingTheLevelValueLevelsUp()
+    {
+        Save(12, new BallData(11, -2f, 0.6f, 1f), new BallData(11, 2f, 0.6f, 1f), new BallData(3, 0f, 0.4f, -1f));
+        Scene scene = Start(keepSave: true);
+        List<BallControl> balls = TableBalls(scene);
+        Touch(balls[0], balls[1]);
+        Program.Tick(Program.FrameTime * 2);
+        Assert.True(Game3DModelLocator.Instance.isSuccess);
+
+        Program.Tick(8f);
+        Assert.False(Game3DModelLocator.Instance.isSuccess);
+        Assert.Equal(13, Game3DModelLocator.Instance.level);
+        Assert.Equal(13, new GameRecord { RoleId = 1 }.Role.CurrentNum);
+        Assert.Equal(13, Target(scene).value);
+        Assert.Equal(new[] { 4 }, TableBalls(scene).Select(b => b.value));
+        Assert.NotNull(Game3DModelLocator.Instance.waitBall);
+    }
+
+    [Fact]
+    public void RestartAndClearTableEvents()
+    {
+        Save(12, new BallData(3, -2f, 0.4f, 1f), new BallData(5, 2f, 0.4f, 1f));
+        Scene scene = Start(keepSave: true);
+        NResponder.Instance.dispatchEvent("cleartable", null);
+        Program.Tick(Program.FrameTime);
+        Assert.Empty(TableBalls(scene));
+        Assert.NotNull(Game3DModelLocator.Instance.waitBall);
+
+        Save(12, new BallData(3, -2f, 0.4f, 1f));
+        scene = Start(keepSave: true);
+        NResponder.Instance.dispatchEvent("restartgame", null);
+        Program.Tick(0.2f);
+        Assert.Equal(6, Game3DModelLocator.Instance.level);
+        Assert.Equal(6, BallModel.Instance.CurrentNum);
+        Assert.Empty(TableBalls(scene));
+        Assert.InRange(Game3DModelLocator.Instance.waitBall.GetComponent<BallControl>().value, 1, 4);
+    }
+
+    [Fact]
+    public void ColourBallMergesWithAnyBallAndBombBurstsSmallBalls()
+    {
+        Save(12, new BallData(8, 0f, 0.7f, 0f));
+        Scene scene = Start(keepSave: true);
+        NResponder.Instance.dispatchEvent("usecolorball", null);
+        Assert.Equal(BallType.color, Game3DModelLocator.Instance.waitBall.GetComponent<BallControl>().ballType);
+        Throw(Vector3.forward);
+        Program.Tick(1.5f);
+        // Both balls take the contact: the colour ball is removed and the other goes up by one.
+        Assert.Equal(new[] { 9 }, TableBalls(scene).Select(b => b.value));
+        Assert.DoesNotContain(scene.Game3D.ballContainer.GetComponentsInChildren<BallControl>(), b => b.ballType == BallType.color);
+
+        Save(12, new BallData(3, 0f, 0.4f, 0f), new BallData(8, 1.6f, 0.7f, 0.5f));
+        scene = Start(keepSave: true);
+        NResponder.Instance.dispatchEvent("usebombball", null);
+        Assert.Equal(BallType.bomb, Game3DModelLocator.Instance.waitBall.GetComponent<BallControl>().ballType);
+        Throw(Vector3.forward);
+        Program.Tick(0.6f);
+        BallControl big = TableBalls(scene).Single();
+        Assert.Equal(8, big.value);
+        Assert.True(big.GetComponent<Rigidbody>().velocity.magnitude > 0.1f);
+        Assert.DoesNotContain(scene.Game3D.ballContainer.GetComponentsInChildren<BallControl>(), b => b.ballType == BallType.bomb);
+    }
+
+    [Fact]
+    public void BuffCameraSkinAndTableEvents()
+    {
+        Save(6, new BallData(1, -2f, 0.4f, 1f), new BallData(2, 0f, 0.4f, 2f), new BallData(3, 2f, 0.4f, 1f));
+        Scene scene = Start(keepSave: true);
+        NResponder.Instance.dispatchEvent("addbuff", new ArrayList { BallBuffType.star, 2 });
+        Assert.Equal(2, TableBalls(scene).Count(b => b.buffType == BallBuffType.star));
+        NResponder.Instance.dispatchEvent("removebuff", new ArrayList { BallBuffType.star });
+        Assert.All(TableBalls(scene), b => Assert.Equal(BallBuffType.empty, b.buffType));
+
+        float cameraY = Camera.main.transform.position.y;
+        NResponder.Instance.dispatchEvent("upcamera", new ArrayList { 3f });
+        Program.Tick(0.6f);
+        Assert.Equal(cameraY + 3f, Camera.main.transform.position.y, 3);
+
+        Game3DModelLocator.Instance.resetBallSkin(1);
+        Assert.Equal(new[] { 1, 2, 3 }, TableBalls(scene).Where(b => b.ModelObj != null).Select(b => b.value));
+        Assert.NotNull(Target(scene).ModelObj);
+        Game3DModelLocator.Instance.resetTableModel(1);
+        Assert.StartsWith("Table1", scene.Game3D.tableContainer.transform.GetChild(0).name);
+        Assert.Equal("BG1", scene.Game3D.BGobiect.GetComponent<Renderer>().sharedMaterial.name);
+
+        // A red buff turns the smallest resting ball into a colour ball carrying it.
+        Vector3 smallest = TableBalls(scene)[0].transform.position;
+        NResponder.Instance.dispatchEvent("addbuff", new ArrayList { BallBuffType.red });
+        BallControl red = scene.Game3D.ballContainer.GetComponentsInChildren<BallControl>().Single(b => b.buffType == BallBuffType.red);
+        Assert.Equal((BallType.color, smallest), (red.ballType, red.transform.position));
+    }
+
+    [Fact]
+    public void StarAndRedBuffsPayOut()
+    {
+        Save(6, new BallData(2, -2f, 0.4f, 1f), new BallData(2, 2f, 0.4f, 1f), new BallData(3, -2f, 0.4f, 3f), new BallData(3, 2f, 0.4f, 3f));
+        Scene scene = Start(keepSave: true);
+        List<BallControl> balls = TableBalls(scene);
+        balls[0].setBuff(BallBuffType.star);
+        Touch(balls[0], balls[1]);
+        Program.Tick(Program.FrameTime * 2);
+        Assert.Equal(20, ManagerMediator.GameRecord.Role.Gold);
+        Assert.Contains(AudioId.GoldBoom, ManagerMediator.AudioManager.PlayedAudioIds);
+
+        balls[2].setBuff(BallBuffType.red);
+        Touch(balls[2], balls[3]);
+        Program.Tick(1f);
+        Assert.Equal(0, BallModel.Instance.LastGetRedPacketTime);
+        Program.Tick(0.3f);
+        Assert.InRange(ManagerMediator.SystemTimeManager.ServerTime - BallModel.Instance.LastGetRedPacketTime, 0, 200);
+        Assert.True(UIModel.Instance.IsUIActive(UIDefine.Name.RedPacketTiXian));
+        // Within the app's red time no red buff is handed out again.
+        NResponder.Instance.dispatchEvent("addbuff", new ArrayList { BallBuffType.red });
+        Assert.DoesNotContain(scene.Game3D.ballContainer.GetComponentsInChildren<BallControl>(), b => b.buffType == BallBuffType.red);
+    }
+
+    [Fact]
+    public void TheSettledTableIsSavedAndRestoredOnTheNextStart()
+    {
+        Scene scene = Start();
+        Throw(new Vector3(0.3f, 0f, 1f));
+        Program.Tick(8f);
+        List<BallControl> settled = TableBalls(scene);
+        var saved = new GameRecord { RoleId = 1 }.Role.BallDatas.Select(d => (d.Num, new Vector3(d.X, d.Y, d.Z))).ToList();
+        Assert.Equal(settled.Select(b => b.value), saved.Select(d => d.Num));
+        Assert.All(settled.Zip(saved), p => Assert.True((p.First.transform.position - p.Second.Item2).magnitude < 0.1f));
+
+        scene = Start(keepSave: true);
+        Assert.Equal(saved, TableBalls(scene).Select(b => (b.value, b.transform.position)));
+    }
+
+    [Fact]
+    public void CoverHidesFallingBallDiesColourBallScrolls()
+    {
+        Scene scene = Start();
+        GameObject ball = PrefabPool3DManager.createPrefab(Game3DConfig.prefabRandomBallPath);
+        ball.transform.position = scene.Game3D.coverObject.transform.position + new Vector3(2f, 1.5f, 0f);
+        Program.Tick(1f);
+        Assert.False(scene.Game3D.coverObject.activeSelf);
+        float offset = ball.GetComponent<Renderer>().material.mainTextureOffset.y;
+        Program.Tick(Program.FrameTime);
+        Assert.Equal(offset + 0.005f, ball.GetComponent<Renderer>().material.mainTextureOffset.y, 5);
+
+        BallControl fallen = Game3DModelLocator.Instance.waitBall.GetComponent<BallControl>();
+        fallen.transform.position = new Vector3(0f, -2.5f, 0f);
+        Program.Tick(Program.FrameTime * 2);
+        Assert.True(fallen == null);
+    }
+
+    [Fact]
+    public void LotteryStepsRoundAndBlinksOnTheChosenSlot()
+    {
+        Start();
+        LotteryControl lottery = new GameObject("Lottery").AddComponent<LotteryControl>();
+        lottery.Selects = Enumerable.Range(0, 8).Select(i => new GameObject("Select" + i)).ToArray();
+        List<int> lit = new List<int>();
+        int chosen = -1;
+        lottery.Init(8, i => chosen = i);
+        lottery.StartTurn(2, 3);
+        Program.Tick(0.1f);
+        lottery.StartTurn(2, 5);
+        while (lottery.Spinning)
+        {
+            Program.Tick(Program.FrameTime);
+            lit.Add(System.Array.FindIndex(lottery.Selects, s => s.activeSelf));
+        }
+        // One slot a frame round the wheel, then slot 5 blinks and is handed back.
+        Assert.Equal(Enumerable.Range(lit[0], 10).Select(i => i % 8), lit.Take(10));
+        Assert.Equal(5, lit.Last(i => i >= 0));
+        Assert.Equal(-1, lit.Last());
+        Assert.Equal(5, chosen);
+    }
+
+    [Fact]
+    public void ZhuanPanTurnsBySectorsAndStopsAtTheChosenOne()
+    {
+        Start();
+        ZhuanPanControl wheel = new GameObject("ZhuanPan").AddComponent<ZhuanPanControl>();
+        wheel.AnimationCurve = new AnimationCurve(new Keyframe(0f, 0f), new Keyframe(1f, 1f));
+        int chosen = -1;
+        wheel.Init(i => chosen = i);
+        wheel.StartTurn(3, 2, 8);
+        Program.Tick(1f);
+        Assert.True(wheel.Spinning);
+        Assert.Equal(0f, wheel.transform.eulerAngles.z % 45f, 2);
+        wheel.StartTurn(3, 6, 8);
+        Program.Tick(2f);
+        Assert.False(wheel.Spinning);
+        Assert.Equal(6, chosen);
+        Assert.Equal(270f, (wheel.transform.eulerAngles.z % 360f + 360f) % 360f, 2);
+    }
+}
