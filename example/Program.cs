@@ -14,6 +14,7 @@ using UnityEngine;
 ///   press X Y | move X Y | release X Y   mouse at screen pixel (X, Y) (0,0 bottom left), button 0
 ///   wait N                               N seconds of frames
 ///   # ...                                a comment
+///   android JSON | ios JSON | ios-exit | ios-pause | ios-resume | report   the native SDK layer's calls (SdkActions)
 /// After each action it prints what the scene holds.
 /// </summary>
 public static class Program
@@ -27,6 +28,7 @@ public static class Program
         // The scene report goes to standard output; the game's own logs to standard error.
         Report = Console.Out;
         Console.SetOut(Console.Error);
+        SdkActions.Init(Report);
         Scene scene = Scene.Load();
         Tick(1f);
         Print(scene, "start");
@@ -104,7 +106,6 @@ public static class Program
             sb.Append("  ").Append(ball.gameObject == model.waitBall ? "waiting " : "ball ").Append(kind).Append(" at ").Append(Pos(ball.transform.position)).Append('\n');
         }
         Report.Write(sb.Length > 0 ? sb.ToString() : "  no balls\n");
-        Report.WriteLine("  DBG success=" + model.isSuccess + " wait=" + (model.waitBall != null) + " " + BallModel.Instance.IsSuccess);
         Report.WriteLine("  screens: " + string.Join(", ", UIModel.Instance.ActiveUIViews.Select(s => s.UIName.ToString())));
     }
 

@@ -61,6 +61,7 @@ public class Scene
         scene.Arrow = arrowControl;
 
         scene.SDKCallBack = new GameObject("AllSDKCallBack");
+        scene.SDKCallBack.AddComponent<AllSDKCallBack>();
 
         new GameObject("GameEntrance").AddComponent<GameEntrance>();
         return scene;

@@ -28,6 +28,7 @@ public class GameEntrance : MonoBehaviour
 
         ContextUtils.StartContext<UIRoot>(transform, null);
         ContextUtils.StartContext<BallRoot>(transform, null);
+        IdiomSDKManager.initSDK();
     }
 
     void Start()
