@@ -9,7 +9,6 @@ public class Scene
 {
     public Game3DControl Game3D;
     public ArrowControl Arrow;
-    public GameObject SDKCallBack;
 
     public static Scene Load()
     {
@@ -60,8 +59,7 @@ public class Scene
         arrowControl.fingerObj = Child(hand, "Finger", Vector3.zero);
         scene.Arrow = arrowControl;
 
-        scene.SDKCallBack = new GameObject("AllSDKCallBack");
-        scene.SDKCallBack.AddComponent<AllSDKCallBack>();
+        new GameObject("AllSDKCallBack").AddComponent<AllSDKCallBack>();
 
         new GameObject("GameEntrance").AddComponent<GameEntrance>();
         return scene;

@@ -13,8 +13,6 @@ using UnityEngine;
 /// </summary>
 public class GameEntrance : MonoBehaviour
 {
-    public long LocalRoleId = 1;   //单机，本地角色
-
     void Awake()
     {
         ContextEntranceUtils.Init(this);
@@ -24,7 +22,7 @@ public class GameEntrance : MonoBehaviour
         CrossContext.CrossContextInjectionBinder.Bind<UnitySDKManager>().ToValue(new UnitySDKManager());
 
         ManagerMediator.DataManager.Load();
-        ManagerMediator.GameRecord.RoleId = LocalRoleId;
+        ManagerMediator.GameRecord.RoleId = 1;   //单机，本地角色
 
         ContextUtils.StartContext<UIRoot>(transform, null);
         ContextUtils.StartContext<BallRoot>(transform, null);

@@ -1,6 +1,5 @@
 // Stands in for the AnyThink (TopOn) banner ad: calls are recorded in the native layer; a load answers a
-// moment later (loaded, or failed before the SDK is initialised); showing a loaded banner makes an impression.
-using System.Collections.Generic;
+// moment later that the banner is loaded.
 using NativeLayer;
 
 namespace AnyThinkAds.Api
@@ -10,7 +9,6 @@ namespace AnyThinkAds.Api
         public static readonly ATBannerAd Instance = new ATBannerAd();
 
         private ATBannerAdListener _listener;
-        private readonly HashSet<string> _loaded = new HashSet<string>();
 
         public void setListener(ATBannerAdListener listener)
         {
@@ -21,27 +19,12 @@ namespace AnyThinkAds.Api
         {
             NativeBridge.Call("ATBannerAd.loadBannerAd", placementId);
             ATBannerAdListener listener = _listener;
-            ATCallbackRunner.Post(ATCallbackRunner.NetworkDelay, () =>
-            {
-                if (!ATSDKAPI.inited)
-                {
-                    listener.onAdLoadFail(placementId, "-1", "SDK not initialized");
-                    return;
-                }
-                _loaded.Add(placementId);
-                listener.onAdLoad(placementId);
-            });
+            ATCallbackRunner.Post(ATCallbackRunner.NetworkDelay, () => listener.onAdLoad(placementId));
         }
 
         public void showBannerAd(string placementId)
         {
             NativeBridge.Call("ATBannerAd.showBannerAd", placementId);
-            if (!_loaded.Contains(placementId))
-            {
-                return;
-            }
-            ATBannerAdListener listener = _listener;
-            ATCallbackRunner.Post(0f, () => listener.onAdImpress(placementId, new ATCallbackInfo()));
         }
     }
 }

@@ -25,11 +25,6 @@ namespace AnyThinkAds.Api
             ATInterstitialAdListener listener = _listener;
             ATCallbackRunner.Post(ATCallbackRunner.NetworkDelay, () =>
             {
-                if (!ATSDKAPI.inited)
-                {
-                    listener.onInterstitialAdLoadFail(placementId, "-1", "SDK not initialized");
-                    return;
-                }
                 _ready.Add(placementId);
                 listener.onInterstitialAdLoad(placementId);
             });

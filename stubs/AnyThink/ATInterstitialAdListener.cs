@@ -4,7 +4,6 @@ namespace AnyThinkAds.Api
     public interface ATInterstitialAdListener
     {
         void onInterstitialAdLoad(string unitId);
-        void onInterstitialAdLoadFail(string unitId, string code, string message);
         void onInterstitialAdShow(string unitId, ATCallbackInfo callbackInfo);
         void onInterstitialAdFailedToShow(string unitId);
         void onInterstitialAdClose(string unitId, ATCallbackInfo callbackInfo);

@@ -4,6 +4,5 @@ namespace AnyThinkAds.Api
     public interface ATSDKInitListener
     {
         void initSuccess();
-        void initFail(string msg);
     }
 }

@@ -1,11 +1,8 @@
-// Stands in for DOTween's DG.Tweening.RotateMode.
+// Stands in for DOTween's DG.Tweening.RotateMode (the one mode the game uses).
 namespace DG.Tweening
 {
     public enum RotateMode
     {
-        Fast,
-        FastBeyond360,
-        WorldAxisAdd,
         LocalAxisAdd,
     }
 }

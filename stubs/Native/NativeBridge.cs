@@ -13,7 +13,7 @@ namespace NativeLayer
 
         public static void Call(string method, params object[] args)
         {
-            string call = method + "(" + string.Join(", ", args ?? new object[0]) + ")";
+            string call = method + "(" + string.Join(", ", args) + ")";
             Calls.Add(call);
             if (Called != null)
             {

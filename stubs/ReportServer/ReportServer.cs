@@ -1,5 +1,5 @@
 // Stands in for the channel's report server: a small HTTP service on loopback (127.0.0.1, port from env
-// REPORT_SERVER_PORT, default 8080, as AppInfoConfig.json's ServerBaseURL; host and tests may set Port before Start). It answers in plain text:
+// REPORT_SERVER_PORT, default 8080, as AppInfoConfig.json's ServerBaseURL). It answers in plain text:
 //   GET /startclient?...                      -> "ok"
 //   GET /register?playerid=N&...              -> "ok:<username>:<password>" (the same account for the same
 //                                                player), "fail:playerid" unless N is a positive number
@@ -15,30 +15,11 @@ namespace ChannelReport
 {
     public static class ReportServer
     {
-        private static int _port;
         private static HttpListener _listener;
         private static readonly Dictionary<string, string> _passwords = new Dictionary<string, string>();   // username -> password
         private static readonly Random _random = new Random();
 
         public static readonly List<string> Requests = new List<string>();
-
-        public static int Port
-        {
-            get
-            {
-                if (_port == 0)
-                {
-                    _port = int.TryParse(Environment.GetEnvironmentVariable("REPORT_SERVER_PORT"), out int port) ? port : 8080;
-                }
-                return _port;
-            }
-            set { _port = value; }
-        }
-
-        public static string BaseUrl
-        {
-            get { return "http://127.0.0.1:" + Port + "/"; }
-        }
 
         public static void Start()
         {
@@ -46,43 +27,25 @@ namespace ChannelReport
             {
                 return;
             }
+            string port = Environment.GetEnvironmentVariable("REPORT_SERVER_PORT") ?? "8080";
             _listener = new HttpListener();
-            _listener.Prefixes.Add(BaseUrl);
+            _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             _listener.Start();
             Task.Run(() => Serve(_listener));
-        }
-
-        public static void Stop()
-        {
-            if (_listener != null)
-            {
-                _listener.Close();
-                _listener = null;
-            }
         }
 
         private static async Task Serve(HttpListener listener)
         {
             while (listener.IsListening)
             {
-                HttpListenerContext context;
-                try
-                {
-                    context = await listener.GetContextAsync();
-                }
-                catch (Exception)
-                {
-                    return;   // stopped
-                }
+                HttpListenerContext context = await listener.GetContextAsync();
                 string answer;
                 lock (Requests)
                 {
                     answer = Answer(context.Request.Url.AbsolutePath, context.Request.QueryString);
                     Requests.Add(context.Request.Url.PathAndQuery + " -> " + answer);
                 }
-                context.Response.StatusCode = answer == null ? 404 : 200;
-                byte[] body = Encoding.UTF8.GetBytes(answer ?? "fail:path");
-                context.Response.ContentType = "text/plain; charset=utf-8";
+                byte[] body = Encoding.UTF8.GetBytes(answer);
                 context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
             }
@@ -110,7 +73,7 @@ namespace ChannelReport
                     return query["username"] != null && _passwords.TryGetValue(query["username"], out password) && password == query["password"]
                         ? "ok" : "fail:password";
                 default:
-                    return null;
+                    return "fail:path";
             }
         }
     }

@@ -2,7 +2,6 @@
 // at once (core components, then Start, which maps the bindings); each context's injection binder falls back to
 // the one cross-context binder; ContextView is the MonoBehaviour views find their context by.
 using strange.extensions.command.api;
-using strange.extensions.command.impl;
 using strange.extensions.context.api;
 using strange.extensions.injector;
 using strange.extensions.mediation.impl;
@@ -22,47 +21,15 @@ namespace strange.extensions.context.api
 
 namespace strange.extensions.context.impl
 {
-    public class Context : IContext
-    {
-        /// <summary>
-        /// The GameObject of the view the context was made on.
-        /// </summary>
-        public object ContextView { get; protected set; }
-
-        protected virtual void AddCoreComponents()
-        {
-        }
-
-        protected virtual void MapBindings()
-        {
-        }
-
-        public virtual IContext Start()
-        {
-            MapBindings();
-            return this;
-        }
-    }
-
-    public class CrossContext : Context
+    public static class CrossContext
     {
         /// <summary>
         /// Shared by every context: .CrossContext() bindings live here, and each context's binder falls back to it.
         /// </summary>
         public static InjectionBinder CrossContextInjectionBinder { get; } = new InjectionBinder(null);
-
-        public InjectionBinder InjectionBinder { get; private set; }
-
-        protected override void AddCoreComponents()
-        {
-            base.AddCoreComponents();
-            InjectionBinder = new InjectionBinder(CrossContextInjectionBinder);
-            InjectionBinder.Bind<InjectionBinder>().ToValue(InjectionBinder);
-            InjectionBinder.Bind<IContext>().ToValue(this);
-        }
     }
 
-    public class MVCSContext : CrossContext
+    public class MVCSContext : IContext
     {
         public MVCSContext(MonoBehaviour view)
         {
@@ -75,7 +42,14 @@ namespace strange.extensions.context.impl
         }
 
         /// <summary>
-        /// Whatever ICommandBinder is bound to once the core components are in (a subclass may swap it).
+        /// The GameObject of the view the context was made on.
+        /// </summary>
+        public object ContextView { get; private set; }
+
+        public InjectionBinder InjectionBinder { get; private set; }
+
+        /// <summary>
+        /// Whatever ICommandBinder is bound to (the game's contexts bind the signal command binder).
         /// </summary>
         public ICommandBinder CommandBinder
         {
@@ -87,12 +61,22 @@ namespace strange.extensions.context.impl
             get { return InjectionBinder.GetInstance<MediationBinder>(); }
         }
 
-        protected override void AddCoreComponents()
+        protected virtual void AddCoreComponents()
         {
-            base.AddCoreComponents();
+            InjectionBinder = new InjectionBinder(CrossContext.CrossContextInjectionBinder);
+            InjectionBinder.Bind<InjectionBinder>().ToValue(InjectionBinder);
             InjectionBinder.Bind<GameObject>().ToName(ContextKeys.CONTEXT_VIEW).ToValue(ContextView);
-            InjectionBinder.Bind<ICommandBinder>().To<CommandBinder>().ToSingleton();
             InjectionBinder.Bind<MediationBinder>().ToSingleton();
+        }
+
+        protected virtual void MapBindings()
+        {
+        }
+
+        public virtual IContext Start()
+        {
+            MapBindings();
+            return this;
         }
     }
 

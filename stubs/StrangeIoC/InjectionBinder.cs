@@ -34,9 +34,7 @@ namespace strange.extensions.injector
 
         public T GetInstance<T>()
         {
-            InjectionBinding binding = GetBinding(typeof(T), null);
-            if (null == binding) throw new InvalidOperationException("Nothing is bound to " + typeof(T).FullName);
-            return (T)GetInstance(binding);
+            return (T)GetInstance(GetBinding(typeof(T), null));
         }
 
         internal void Add(InjectionBinding binding)
@@ -47,9 +45,7 @@ namespace strange.extensions.injector
 
         internal void Remove(InjectionBinding binding)
         {
-            InjectionBinding current;
-            if (_bindings.TryGetValue((binding.Type, binding.Name), out current) && current == binding)
-                _bindings.Remove((binding.Type, binding.Name));
+            _bindings.Remove((binding.Type, binding.Name));
         }
 
         internal InjectionBinding GetBinding(Type type, object name)
@@ -61,7 +57,7 @@ namespace strange.extensions.injector
 
         private object GetInstance(InjectionBinding binding)
         {
-            if (binding.IsValue || null != binding.Value) return binding.Value;
+            if (null != binding.Value) return binding.Value;
             object instance = Activator.CreateInstance(binding.Concrete);
             if (binding.IsSingleton) binding.Value = instance;
             Inject(instance, null);
@@ -70,7 +66,7 @@ namespace strange.extensions.injector
 
         /// <summary>
         /// Fills target's [Inject] properties, unnamed ones first from values (by declared type) when given, then
-        /// runs its [PostConstruct] methods. A property nothing is bound to throws, naming the type.
+        /// runs its [PostConstruct] methods.
         /// </summary>
         internal void Inject(object target, IDictionary<Type, object> values)
         {
@@ -78,17 +74,12 @@ namespace strange.extensions.injector
             foreach (PropertyInfo property in targetType.GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
                 global::Inject attribute = property.GetCustomAttribute<global::Inject>(true);
-                if (null == attribute || !property.CanWrite) continue;
+                if (null == attribute) continue;
 
                 object value;
                 if (null != attribute.Name || null == values || !values.TryGetValue(property.PropertyType, out value))
                 {
-                    InjectionBinding binding = GetBinding(property.PropertyType, attribute.Name);
-                    if (null == binding)
-                        throw new InvalidOperationException(string.Format("Cannot inject {0}.{1}: nothing is bound to {2}{3}",
-                            targetType.FullName, property.Name, property.PropertyType.FullName,
-                            null != attribute.Name ? " named " + attribute.Name : ""));
-                    value = GetInstance(binding);
+                    value = GetInstance(GetBinding(property.PropertyType, attribute.Name));
                 }
                 property.SetValue(target, value);
             }
@@ -107,7 +98,6 @@ namespace strange.extensions.injector
         internal object Name;
         internal Type Concrete;
         internal object Value;
-        internal bool IsValue;
         internal bool IsSingleton;
         internal InjectionBinder Binder;
 
@@ -126,7 +116,6 @@ namespace strange.extensions.injector
         public InjectionBinding ToValue(object value)
         {
             Value = value;
-            IsValue = true;
             return this;
         }
 
@@ -141,10 +130,9 @@ namespace strange.extensions.injector
         /// </summary>
         public InjectionBinding ToName(object name)
         {
-            InjectionBinder binder = Binder;
-            binder.Remove(this);
+            Binder.Remove(this);
             Name = name;
-            binder.Add(this);
+            Binder.Add(this);
             return this;
         }
 

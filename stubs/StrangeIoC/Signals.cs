@@ -27,10 +27,6 @@ namespace strange.extensions.signal.impl
 
         public void AddListener(Action listener) { _listener += listener; }
 
-        public void RemoveListener(Action listener) { _listener -= listener; }
-
-        public void RemoveAllListeners() { _listener = null; }
-
         public void Dispatch()
         {
             Action listener = _listener;
@@ -63,20 +59,11 @@ namespace strange.extensions.signal.impl
     public class Signal<T, U> : BaseSignal
     {
         private static readonly Type[] s_ValueTypes = { typeof(T), typeof(U) };
-        private Action<T, U> _listener;
 
         internal override Type[] ValueTypes { get { return s_ValueTypes; } }
 
-        public void AddListener(Action<T, U> listener) { _listener += listener; }
-
-        public void RemoveListener(Action<T, U> listener) { _listener -= listener; }
-
-        public void RemoveAllListeners() { _listener = null; }
-
         public void Dispatch(T value1, U value2)
         {
-            Action<T, U> listener = _listener;
-            if (null != listener) listener(value1, value2);
             DispatchToCommands(value1, value2);
         }
     }

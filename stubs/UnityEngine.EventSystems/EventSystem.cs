@@ -1,21 +1,14 @@
-// Stands in for Unity's UnityEngine.EventSystems.EventSystem: the last one enabled is `current`;
-// the pointer is over UI only while the host sets PointerOverGameObject.
+// Stands in for Unity's UnityEngine.EventSystems.EventSystem. The scene holds none, so `current` stays
+// null as in Unity; and nothing is drawn, so no UI lies under a pointer.
 namespace UnityEngine.EventSystems
 {
-    public class EventSystem : UIBehaviour
+    public class EventSystem
     {
-        public static EventSystem current { get; set; }
-
-        public bool PointerOverGameObject { get; set; }
+        public static EventSystem current { get; }
 
         public bool IsPointerOverGameObject(int pointerId)
         {
-            return PointerOverGameObject;
-        }
-
-        private void OnEnable()
-        {
-            current = this;
+            return false;
         }
     }
 }

@@ -1,7 +1,7 @@
 // Stands in for Unity's UnityEngine.UI.Button (the game only looks for it on an object).
 namespace UnityEngine.UI
 {
-    public class Button : Selectable
+    public class Button : MonoBehaviour
     {
     }
 }

@@ -1,7 +1,7 @@
 // Stands in for Unity's UnityEngine.UI.Image: the sprite it shows, kept as data.
 namespace UnityEngine.UI
 {
-    public class Image : MaskableGraphic
+    public class Image : MonoBehaviour
     {
         public Sprite sprite { get; set; }
     }

@@ -1,14 +1,13 @@
 // Stands in for Unity's UnityEngine.UI.ScrollRect: setting normalizedPosition raises onValueChanged.
-using UnityEngine.EventSystems;
 using UnityEngine.Events;
 
 namespace UnityEngine.UI
 {
-    public class ScrollRect : UIBehaviour
+    public class ScrollRect : MonoBehaviour
     {
         private Vector2 _normalizedPosition;
 
-        public UnityEvent<Vector2> onValueChanged { get; set; } = new UnityEvent<Vector2>();
+        public UnityEvent<Vector2> onValueChanged { get; } = new UnityEvent<Vector2>();
 
         public Vector2 normalizedPosition
         {

@@ -1,15 +1,14 @@
 // Stands in for Unity's UnityEngine.AnimationCurve (the curves the prize wheels are set up with):
-// Evaluate interpolates linearly between keys, holding the end values outside them. A curve made
-// without keys runs from (0, 0) to (1, 1).
+// Evaluate interpolates linearly between keys, holding the end values outside them.
 namespace UnityEngine
 {
     public class AnimationCurve
     {
-        public Keyframe[] keys;
+        private Keyframe[] keys;
 
         public AnimationCurve(params Keyframe[] keys)
         {
-            this.keys = keys != null && keys.Length > 0 ? keys : new[] { new Keyframe(0f, 0f), new Keyframe(1f, 1f) };
+            this.keys = keys;
         }
 
         public float Evaluate(float time)

@@ -1,6 +1,6 @@
 // Stands in for Unity's UnityEngine.Application: the data paths, the log callback and Quit.
-// Paths come from settings (env UNITY_DATA_PATH, UNITY_PERSISTENT_DATA_PATH) with defaults; the host and
-// tests may set each one. Quit() sets QuitRequested (the host reads it) and sends OnApplicationQuit.
+// Paths come from settings (env UNITY_DATA_PATH, UNITY_PERSISTENT_DATA_PATH) with defaults; tests may set
+// persistentDataPath and temporaryCachePath. Quit() sets QuitRequested (the host reads it).
 using System;
 using System.IO;
 
@@ -10,7 +10,6 @@ namespace UnityEngine
     {
         private static string _dataPath;
         private static string _persistentDataPath;
-        private static string _streamingAssetsPath;
         private static string _temporaryCachePath;
 
         public static event Action<string, string, LogType> logMessageReceived;
@@ -21,7 +20,6 @@ namespace UnityEngine
         public static string dataPath
         {
             get { return _dataPath ?? (_dataPath = Environment.GetEnvironmentVariable("UNITY_DATA_PATH") ?? FindAssets()); }
-            set { _dataPath = value; }
         }
 
         public static string persistentDataPath
@@ -36,8 +34,7 @@ namespace UnityEngine
 
         public static string streamingAssetsPath
         {
-            get { return _streamingAssetsPath ?? dataPath + "/StreamingAssets"; }
-            set { _streamingAssetsPath = value; }
+            get { return dataPath + "/StreamingAssets"; }
         }
 
         public static string temporaryCachePath
@@ -49,10 +46,6 @@ namespace UnityEngine
         public static void Quit()
         {
             QuitRequested = true;
-            foreach (var go in GameObject.AllLive())
-            {
-                go.SendMessageToComponents("OnApplicationQuit");
-            }
         }
 
         internal static void RaiseLog(string condition, string stackTrace, LogType type)

@@ -1,9 +1,8 @@
-// Stands in for Unity's engine: UnityEngine.BoxCollider, a box (center, size in local space) that spheres rest on.
+// Stands in for Unity's engine: UnityEngine.BoxCollider, a box (its size in local space, about its object) that spheres rest on.
 namespace UnityEngine
 {
     public class BoxCollider : Collider
     {
-        public Vector3 center = Vector3.zero;
         public Vector3 size = Vector3.one;
     }
 }

@@ -3,12 +3,12 @@ using System;
 
 namespace UnityEngine
 {
-    public class Camera : Behaviour
+    public class Camera : Component
     {
         public float fieldOfView = 60f;
         public RenderTexture targetTexture;
 
-        // The first enabled camera tagged "MainCamera" in the scene.
+        // The first camera tagged "MainCamera" in the scene.
         public static Camera main
         {
             get
@@ -20,7 +20,7 @@ namespace UnityEngine
                         continue;
                     }
                     Camera c = go.GetComponent<Camera>();
-                    if (c != null && c.enabled)
+                    if (c != null)
                     {
                         return c;
                     }
@@ -35,10 +35,6 @@ namespace UnityEngine
             Vector3 p = Quaternion.Inverse(transform.rotation) * (position - transform.position);
             float halfHeight = Screen.height * 0.5f;
             float scale = halfHeight / (float)Math.Tan(fieldOfView * Math.PI / 360.0);
-            if (Math.Abs(p.z) < 1e-6f)
-            {
-                return new Vector3(Screen.width * 0.5f, halfHeight, 0f);
-            }
             return new Vector3(Screen.width * 0.5f + p.x / p.z * scale, halfHeight + p.y / p.z * scale, p.z);
         }
     }

@@ -1,7 +1,7 @@
 // Stands in for Unity's UnityEngine.Canvas: its sorting layer name, kept as data.
 namespace UnityEngine
 {
-    public class Canvas : Behaviour
+    public class Canvas : Component
     {
         public string sortingLayerName { get; set; } = "Default";
     }

@@ -16,15 +16,13 @@ namespace UnityEngine
             {
                 throw new ArgumentException("The Object you want to instantiate is null.");
             }
-            GameObject go = original as GameObject;
-            Component comp = original as Component;
-            if (go == null && comp == null)
+            GameObject source = original as GameObject;
+            if (source == null)
             {
                 Object asset = original.CloneAsset();
                 asset.name = original.name + "(Clone)";
                 return asset;
             }
-            GameObject source = go ?? comp._gameObject;
             Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
             GameObject copy = CopyTree(source, null, map);
             copy.name = source.name + "(Clone)";
@@ -49,7 +47,7 @@ namespace UnityEngine
                 t._localScale = source._transform.lossyScale;
             }
             Messages.RefreshActive(copy);
-            return go != null ? copy : map[comp];
+            return copy;
         }
 
         // Builds the copy's objects and blank components; no messages until the copy is whole.
@@ -62,10 +60,6 @@ namespace UnityEngine
             copy.tag = source.tag;
             foreach (Component c in source.components)
             {
-                if (c.destroyed)
-                {
-                    continue;
-                }
                 Component cc;
                 if (c is Transform)
                 {
@@ -84,11 +78,6 @@ namespace UnityEngine
                     cc = (Component)Activator.CreateInstance(c.GetType());
                     cc._gameObject = copy;
                     copy.components.Add(cc);
-                    Behaviour b = c as Behaviour;
-                    if (b != null)
-                    {
-                        ((Behaviour)cc)._enabled = b._enabled;
-                    }
                 }
                 map[c] = cc;
             }
@@ -101,7 +90,6 @@ namespace UnityEngine
             {
                 CopyTree(child._gameObject, copy._transform, map);
             }
-            copy.wasActive = false;
             return copy;
         }
 
@@ -160,7 +148,7 @@ namespace UnityEngine
         // The fields Instantiate copies: not static, readonly or [NonSerialized], of a type Unity serializes
         // (others keep what the constructor gave). Of the game's classes, Unity's rule: public or
         // [SerializeField] only. Of the engine stand-in's (namespaces UnityEngine*, TMPro), the private
-        // data too, below the bookkeeping of Component, Behaviour, MonoBehaviour and Transform.
+        // data too, below the bookkeeping of Component, MonoBehaviour and Transform.
         private static List<FieldInfo> Fields(Type type)
         {
             List<FieldInfo> list;
@@ -169,7 +157,7 @@ namespace UnityEngine
                 return list;
             }
             list = new List<FieldInfo>();
-            for (Type t = type; t != null && t != typeof(object) && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(Transform); t = t.BaseType)
+            for (Type t = type; t != null && t != typeof(object) && t != typeof(MonoBehaviour) && t != typeof(Component) && t != typeof(Transform); t = t.BaseType)
             {
                 bool engine = IsEngine(t);
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -178,7 +166,7 @@ namespace UnityEngine
                     {
                         continue;
                     }
-                    if (engine || f.IsPublic || HasSerializeField(f))
+                    if (engine || f.IsPublic || f.IsDefined(typeof(SerializeField), false))
                     {
                         list.Add(f);
                     }
@@ -208,18 +196,6 @@ namespace UnityEngine
         private static bool IsEngine(Type t)
         {
             return t.Namespace != null && (t.Namespace.StartsWith("UnityEngine") || t.Namespace == "TMPro");
-        }
-
-        private static bool HasSerializeField(FieldInfo f)
-        {
-            foreach (object a in f.GetCustomAttributes(false))
-            {
-                if (a.GetType().Name == "SerializeField")
-                {
-                    return true;
-                }
-            }
-            return false;
         }
     }
 }

@@ -16,10 +16,5 @@ namespace UnityEngine
         {
             get { return collider.gameObject; }
         }
-
-        public Transform transform
-        {
-            get { return collider.transform; }
-        }
     }
 }

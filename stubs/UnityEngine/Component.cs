@@ -1,6 +1,4 @@
 // Stands in for Unity's engine: UnityEngine.Component, a part attached to a GameObject.
-using System;
-
 namespace UnityEngine
 {
     public class Component : Object
@@ -26,27 +24,11 @@ namespace UnityEngine
         public string tag
         {
             get { return _gameObject.tag; }
-            set { _gameObject.tag = value; }
         }
 
         public T GetComponent<T>()
         {
             return _gameObject.GetComponent<T>();
-        }
-
-        public Component GetComponent(Type type)
-        {
-            return _gameObject.GetComponent(type);
-        }
-
-        public T GetComponentInChildren<T>()
-        {
-            return _gameObject.GetComponentInChildren<T>(false);
-        }
-
-        public T GetComponentInChildren<T>(bool includeInactive)
-        {
-            return _gameObject.GetComponentInChildren<T>(includeInactive);
         }
 
         public T[] GetComponentsInChildren<T>()
@@ -65,7 +47,7 @@ namespace UnityEngine
             {
                 return;
             }
-            Messages.Destroying(this, _gameObject.activeInHierarchy);
+            Messages.Destroying(this);
             destroyed = true;
             _gameObject.components.Remove(this);
         }

@@ -1,16 +1,15 @@
-// Stands in for Unity's engine: UnityEngine.Coroutine, a running coroutine stepped by the player loop.
+// Stands in for Unity's engine: a running coroutine (nested IEnumerators, WaitForSeconds), stepped by the player loop.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public sealed class Coroutine : YieldInstruction
+    internal sealed class Coroutine
     {
         internal readonly MonoBehaviour owner;
         private readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         private double waitUntil = -1;
-        private Coroutine waitFor;
         internal bool done;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
@@ -22,14 +21,6 @@ namespace UnityEngine
         // Runs the routine up to its next yield, unless it still waits.
         internal void Step()
         {
-            if (waitFor != null)
-            {
-                if (!waitFor.done)
-                {
-                    return;
-                }
-                waitFor = null;
-            }
             if (waitUntil >= 0)
             {
                 if (Time.timeExact + 1e-5 < waitUntil)
@@ -66,17 +57,6 @@ namespace UnityEngine
                 if (y is WaitForSeconds)
                 {
                     waitUntil = Time.timeExact + ((WaitForSeconds)y).seconds;
-                    return;
-                }
-                if (y is Coroutine)
-                {
-                    waitFor = (Coroutine)y;
-                    if (!waitFor.done)
-                    {
-                        return;
-                    }
-                    waitFor = null;
-                    continue;
                 }
                 return;
             }

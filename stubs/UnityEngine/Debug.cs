@@ -7,8 +7,8 @@ namespace UnityEngine
 {
     public static class Debug
     {
-        // A development build by default; the host may set it.
-        public static bool isDebugBuild { get; set; } = true;
+        // A development build.
+        public static bool isDebugBuild { get; } = true;
 
         public static void Log(object message)
         {

@@ -9,15 +9,10 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal Transform _transform;
         private bool _activeSelf = true;
-        internal bool inScene = true;   // false for prefab templates kept out of the scene
-        internal bool wasActive;        // activeInHierarchy as the messages last saw it
+        internal bool inScene;   // false for prefab templates kept out of the scene
 
         public int layer { get; set; }
         public string tag { get; set; } = "Untagged";
-
-        public GameObject() : this("New Game Object")
-        {
-        }
 
         public GameObject(string name) : this(name, true)
         {
@@ -31,17 +26,11 @@ namespace UnityEngine
             _transform._gameObject = this;
             components.Add(_transform);
             PlayerLoop.objects.Add(this);
-            wasActive = activeInHierarchy;
         }
 
         public Transform transform
         {
             get { return _transform; }
-        }
-
-        public GameObject gameObject
-        {
-            get { return this; }
         }
 
         public bool activeSelf
@@ -90,14 +79,8 @@ namespace UnityEngine
             _activeSelf = value;
         }
 
-        // Every live object of the scene (prefab templates left out).
-        internal static List<GameObject> AllLive()
-        {
-            return PlayerLoop.objects.FindAll(go => !go.destroyed && go._transform.root._gameObject.inScene);
-        }
-
         // Sends a message (found by name) to every script on this object.
-        internal void SendMessageToComponents(string message, object arg = null)
+        internal void SendMessageToComponents(string message, object arg)
         {
             foreach (Component c in components.ToArray())
             {
@@ -191,29 +174,10 @@ namespace UnityEngine
             }
         }
 
-        // Finds an active object in the scene by name, or by path from a root ("a/b").
+        // Finds an active object in the scene by name.
         public static GameObject Find(string name)
         {
-            string[] parts = name.TrimStart('/').Split('/');
-            foreach (GameObject go in PlayerLoop.objects.ToArray())
-            {
-                if (go.destroyed || !go.activeInHierarchy || go.name != parts[parts.Length - 1])
-                {
-                    continue;
-                }
-                Transform t = go._transform;
-                bool match = true;
-                for (int i = parts.Length - 2; i >= 0 && match; i--)
-                {
-                    t = t._parent;
-                    match = t != null && t.name == parts[i];
-                }
-                if (match && (!name.StartsWith("/") || t._parent == null))
-                {
-                    return go;
-                }
-            }
-            return null;
+            return PlayerLoop.objects.Find(go => go.name == name && go.activeInHierarchy);
         }
 
         internal override void DestroyNow()
@@ -234,10 +198,9 @@ namespace UnityEngine
             }
             foreach (Component c in go.components.ToArray())
             {
-                Messages.Destroying(c, go.wasActive);
+                Messages.Destroying(c);
                 c.destroyed = true;
             }
-            go.wasActive = false;
             go.destroyed = true;
             PlayerLoop.objects.Remove(go);
         }

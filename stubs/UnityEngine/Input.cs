@@ -1,8 +1,7 @@
-// Stands in for Unity's UnityEngine.Input: mouse and touch state that the host sets.
+// Stands in for Unity's UnityEngine.Input: the mouse state that the host sets (there is no touch screen).
 // Host API:
 //   Input.SetMouse(Vector3 position, bool pressed)  mouse position and left button (0) state;
-//   Input.SetTouches(params Touch[] touches)        the touches (none: no touch).
-// Each takes effect at the next frame (the next PlayerLoop.Tick) and stays until set again.
+// it takes effect at the next frame (the next PlayerLoop.Tick) and stays until set again.
 // GetMouseButtonDown/Up are true only during the frame in which the button state changed.
 namespace UnityEngine
 {
@@ -14,11 +13,10 @@ namespace UnityEngine
             public bool Pressed;
         }
 
-        // The state that holds from frame s_mouseFrame on, and the one before it (same for touches).
+        // The state that holds from frame s_mouseFrame on, and the one before it.
         private static Mouse s_mouse, s_prevMouse;
         private static int s_mouseFrame;
-        private static Touch[] s_touches = new Touch[0], s_prevTouches = new Touch[0];
-        private static int s_touchFrame;
+        private static readonly Touch[] s_touches = new Touch[0];
 
         public static Vector3 mousePosition
         {
@@ -27,7 +25,7 @@ namespace UnityEngine
 
         public static int touchCount
         {
-            get { return TouchesAt(Time.frameCount).Length; }
+            get { return s_touches.Length; }
         }
 
         public static void SetMouse(Vector3 position, bool pressed)
@@ -39,17 +37,6 @@ namespace UnityEngine
                 s_mouseFrame = frame;
             }
             s_mouse = new Mouse { Position = position, Pressed = pressed };
-        }
-
-        public static void SetTouches(params Touch[] touches)
-        {
-            var frame = Time.frameCount + 1;
-            if (frame != s_touchFrame)
-            {
-                s_prevTouches = s_touches;
-                s_touchFrame = frame;
-            }
-            s_touches = touches ?? new Touch[0];
         }
 
         public static bool GetMouseButton(int button)
@@ -69,18 +56,13 @@ namespace UnityEngine
 
         public static Touch GetTouch(int index)
         {
-            return TouchesAt(Time.frameCount)[index];
+            return s_touches[index];
         }
 
         private static Mouse MouseAt(int frame)
         {
             // A frame far before the last change means the clocks were set back (PlayerLoop.Reset).
             return frame >= s_mouseFrame || frame < s_mouseFrame - 1 ? s_mouse : s_prevMouse;
-        }
-
-        private static Touch[] TouchesAt(int frame)
-        {
-            return frame >= s_touchFrame || frame < s_touchFrame - 1 ? s_touches : s_prevTouches;
         }
     }
 }

@@ -34,16 +34,11 @@ namespace UnityEngine
 
         public static string ToJson(object obj)
         {
-            return ToJson(obj, false);
-        }
-
-        public static string ToJson(object obj, bool prettyPrint)
-        {
             if (obj == null)
             {
                 return string.Empty;
             }
-            return JsonConvert.SerializeObject(obj, prettyPrint ? Formatting.Indented : Formatting.None, s_settings);
+            return JsonConvert.SerializeObject(obj, s_settings);
         }
 
         private sealed class UnityFieldResolver : DefaultContractResolver

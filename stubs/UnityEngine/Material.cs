@@ -3,7 +3,7 @@ namespace UnityEngine
 {
     public class Material : Object
     {
-        public Color color = Color.white;
+        public Color color;
         public Texture mainTexture;
         public Vector2 mainTextureOffset;
 

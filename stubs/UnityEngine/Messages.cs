@@ -1,4 +1,4 @@
-// Stands in for Unity's engine: sends the MonoBehaviour messages (Awake, OnEnable, Start, Update, ...) found by name.
+// Stands in for Unity's engine: sends the MonoBehaviour messages (Awake, Start, Update, OnDestroy, OnCollision...) found by name.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -32,11 +32,6 @@ namespace UnityEngine
             return found;
         }
 
-        internal static bool Has(MonoBehaviour mb, string message)
-        {
-            return Find(mb.GetType(), message) != null;
-        }
-
         // Sends a message; an exception is logged, as Unity does, and the loop goes on.
         internal static void Send(MonoBehaviour mb, string message, object arg = null)
         {
@@ -47,67 +42,43 @@ namespace UnityEngine
             }
             try
             {
-                object result = m.Invoke(mb, m.GetParameters().Length == 1 ? new[] { arg } : null);
-                if (result is System.Collections.IEnumerator)
-                {
-                    mb.StartCoroutine((System.Collections.IEnumerator)result);
-                }
+                m.Invoke(mb, m.GetParameters().Length == 1 ? new[] { arg } : null);
             }
             catch (TargetInvocationException ex)
             {
-                Debug.LogException(ex.InnerException ?? ex);
+                Debug.LogException(ex.InnerException);
             }
         }
 
-        // Awake (once) and OnEnable for a component added to, or woken on, an active object.
+        // Awake, once, for a component added to, or woken on, an active object.
         internal static void Wake(Component c)
         {
             MonoBehaviour mb = c as MonoBehaviour;
-            if (mb == null || mb.destroyed)
-            {
-                return;
-            }
-            if (!mb.awoken)
+            if (mb != null && !mb.destroyed && !mb.awoken)
             {
                 mb.awoken = true;
                 Send(mb, "Awake");
             }
-            if (mb._enabled && !mb.destroyed && mb._gameObject.activeInHierarchy)
-            {
-                Send(mb, "OnEnable");
-            }
         }
 
-        // After activeSelf, the parent or the scene flag changed: OnEnable/OnDisable where activeInHierarchy turned.
+        // After activeSelf, the parent or the scene flag changed: Awake where an object is now active,
+        // its coroutines stopped where it is not.
         internal static void RefreshActive(GameObject go)
         {
-            if (go == null || go.destroyed)
+            if (go == null)
             {
                 return;
             }
-            bool now = go.activeInHierarchy;
-            if (now != go.wasActive)
+            if (go.activeInHierarchy)
             {
-                go.wasActive = now;
                 foreach (Component c in go.components.ToArray())
                 {
-                    if (now)
-                    {
-                        Wake(c);
-                    }
-                    else
-                    {
-                        MonoBehaviour mb = c as MonoBehaviour;
-                        if (mb != null && mb.awoken && mb._enabled)
-                        {
-                            Send(mb, "OnDisable");
-                        }
-                    }
+                    Wake(c);
                 }
-                if (!now)
-                {
-                    PlayerLoop.StopCoroutines(go);
-                }
+            }
+            else
+            {
+                PlayerLoop.StopCoroutines(go);
             }
             foreach (Transform child in go._transform.children.ToArray())
             {
@@ -115,36 +86,14 @@ namespace UnityEngine
             }
         }
 
-        internal static void EnabledChanged(Behaviour b)
-        {
-            MonoBehaviour mb = b as MonoBehaviour;
-            if (mb == null || !mb._gameObject.activeInHierarchy)
-            {
-                return;
-            }
-            if (!mb.awoken)
-            {
-                Wake(mb);
-            }
-            else
-            {
-                Send(mb, mb._enabled ? "OnEnable" : "OnDisable");
-            }
-        }
-
-        // OnDisable (if it was live) and OnDestroy (if it woke) for a component going away.
-        internal static void Destroying(Component c, bool wasActive)
+        // OnDestroy (if it woke) for a component going away.
+        internal static void Destroying(Component c)
         {
             MonoBehaviour mb = c as MonoBehaviour;
-            if (mb == null || !mb.awoken)
+            if (mb != null && mb.awoken)
             {
-                return;
+                Send(mb, "OnDestroy");
             }
-            if (wasActive && mb._enabled)
-            {
-                Send(mb, "OnDisable");
-            }
-            Send(mb, "OnDestroy");
         }
     }
 }

@@ -3,17 +3,23 @@ using System.Collections;
 
 namespace UnityEngine
 {
-    public class MonoBehaviour : Behaviour
+    public class MonoBehaviour : Component
     {
         internal bool awoken;
         internal bool started;
 
-        public Coroutine StartCoroutine(IEnumerator routine)
+        // Nothing here disables a component.
+        public bool enabled
+        {
+            get { return true; }
+        }
+
+        public void StartCoroutine(IEnumerator routine)
         {
             if (!_gameObject.activeInHierarchy)
             {
                 Debug.LogError("Coroutine couldn't be started because the game object '" + name + "' is inactive!");
-                return null;
+                return;
             }
             Coroutine c = new Coroutine(this, routine);
             c.Step();
@@ -21,7 +27,6 @@ namespace UnityEngine
             {
                 PlayerLoop.coroutines.Add(c);
             }
-            return c;
         }
     }
 }

@@ -1,18 +1,11 @@
 // Stands in for Unity's engine: UnityEngine.Object, the base of every engine object (name, Instantiate, Destroy, the null rule).
-using System;
-
 namespace UnityEngine
 {
     public class Object
     {
-        private string _name;
         internal bool destroyed;
 
-        public virtual string name
-        {
-            get { return _name; }
-            set { _name = value; }
-        }
+        public virtual string name { get; set; }
 
         public static void Destroy(Object obj)
         {
@@ -47,17 +40,10 @@ namespace UnityEngine
             return (T)Cloner.Clone(original, parent);
         }
 
-        public static Object Instantiate(Object original)
-        {
-            return Cloner.Clone(original, null);
-        }
-
         // Copies the fields of a plain engine object (assets such as Material, RenderTexture).
-        internal virtual Object CloneAsset()
+        internal Object CloneAsset()
         {
-            Object copy = (Object)MemberwiseClone();
-            copy.destroyed = false;
-            return copy;
+            return (Object)MemberwiseClone();
         }
 
         internal virtual void DestroyNow()
@@ -72,11 +58,9 @@ namespace UnityEngine
 
         public static bool operator ==(Object a, Object b)
         {
-            bool an = IsNull(a);
-            bool bn = IsNull(b);
             if ((object)a == null || (object)b == null)
             {
-                return an && bn;
+                return IsNull(a) && IsNull(b);
             }
             return ReferenceEquals(a, b);
         }

@@ -1,9 +1,9 @@
 // Stands in for Unity's engine: the plain physics step PlayerLoop.Tick runs, in fixed steps of 0.02 s.
-// Gravity on non-kinematic bodies with useGravity; damping (drag, plus friction while touching) so
-// balls come to rest and sleep; sphere-sphere and sphere-box contacts pushed apart with their
-// closing speed reflected (some loss). Spheres without a Rigidbody, kinematic ones and boxes do not
-// move. Each contact raises OnCollisionEnter on both objects once, OnCollisionStay while it lasts and
-// OnCollisionExit when apart. A collider belongs to the Rigidbody on its own object.
+// Gravity on non-kinematic bodies; damping (drag, plus friction while touching) so balls come to rest
+// and sleep; sphere-sphere and sphere-box contacts pushed apart with their closing speed reflected
+// (some loss). Spheres without a Rigidbody, kinematic ones and boxes do not move. Each contact raises
+// OnCollisionEnter on both objects once, OnCollisionStay while it lasts and OnCollisionExit when apart.
+// A collider belongs to the Rigidbody on its own object.
 using System;
 using System.Collections.Generic;
 
@@ -11,7 +11,7 @@ namespace UnityEngine
 {
     internal static class Physics
     {
-        internal const float FixedStep = 0.02f;
+        private const float FixedStep = 0.02f;
         private const float Gravity = -9.81f;
         private const float ContactFriction = 1.5f;   // per second, while touching
         private const float ContactOffset = 0.01f;
@@ -80,12 +80,9 @@ namespace UnityEngine
                 {
                     continue;
                 }
-                Vector3 v = rb._velocity + rb.pendingForce * (h / (rb.mass > 0f ? rb.mass : 1f));
+                Vector3 v = rb._velocity + rb.pendingForce * (h / rb.mass);
                 rb.pendingForce = Vector3.zero;
-                if (rb.useGravity)
-                {
-                    v.y += Gravity * h;
-                }
+                v.y += Gravity * h;
                 float damping = rb.drag + (touching.Contains(rb) ? ContactFriction : 0f);
                 v = v * Math.Max(0f, 1f - damping * h);
                 rb._velocity = v;
@@ -101,7 +98,7 @@ namespace UnityEngine
                 {
                     SphereCollider b = spheres[j];
                     Rigidbody rb = b.GetComponent<Rigidbody>();
-                    if ((!Dynamic(ra) && !Dynamic(rb)) || a.gameObject == b.gameObject)
+                    if (!Dynamic(ra) && !Dynamic(rb))
                     {
                         continue;
                     }
@@ -128,10 +125,6 @@ namespace UnityEngine
                 {
                     Vector3 n;
                     float depth;
-                    if (box.gameObject == a.gameObject)
-                    {
-                        continue;
-                    }
                     if (ra.sleeping)
                     {
                         if (BoxContact(box, a.transform.position, a.WorldRadius, out n, out depth))
@@ -196,8 +189,8 @@ namespace UnityEngine
         // b's velocity relative to a from before the push.
         private static Vector3 Resolve(Collider a, Rigidbody ra, Collider b, Rigidbody rb, Vector3 n, float depth)
         {
-            float wa = Dynamic(ra) ? 1f / Math.Max(ra.mass, 1e-4f) : 0f;
-            float wb = Dynamic(rb) ? 1f / Math.Max(rb.mass, 1e-4f) : 0f;
+            float wa = Dynamic(ra) ? 1f / ra.mass : 0f;
+            float wb = Dynamic(rb) ? 1f / rb.mass : 0f;
             Vector3 va = ra != null ? ra._velocity : Vector3.zero;
             Vector3 vb = rb != null ? rb._velocity : Vector3.zero;
             Vector3 relative = vb - va;
@@ -240,7 +233,7 @@ namespace UnityEngine
         private static bool BoxContact(BoxCollider box, Vector3 center, float radius, out Vector3 n, out float depth)
         {
             Transform t = box.transform;
-            Vector3 local = t.InverseTransformPoint(center) - box.center;
+            Vector3 local = t.InverseTransformPoint(center);
             Vector3 half = box.size * 0.5f;
             Vector3 closest = new Vector3(Clamp(local.x, half.x), Clamp(local.y, half.y), Clamp(local.z, half.z));
             n = Vector3.up;
@@ -254,12 +247,12 @@ namespace UnityEngine
                 Vector3 face = dy <= dx && dy <= dz ? new Vector3(0f, Sign(local.y) * half.y, 0f) - new Vector3(0f, local.y, 0f)
                     : dx <= dz ? new Vector3(Sign(local.x) * half.x - local.x, 0f, 0f)
                     : new Vector3(0f, 0f, Sign(local.z) * half.z - local.z);
-                Vector3 outside = t.TransformPoint(local + face + box.center);
+                Vector3 outside = t.TransformPoint(local + face);
                 n = (outside - center).normalized;
                 depth = (outside - center).magnitude + radius;
                 return true;
             }
-            Vector3 worldClosest = t.TransformPoint(closest + box.center);
+            Vector3 worldClosest = t.TransformPoint(closest);
             Vector3 d = center - worldClosest;
             float dist = d.magnitude;
             if (dist >= radius + ContactOffset)

@@ -1,5 +1,4 @@
 // Stands in for Unity's engine: the player loop, driven by the host (or tests) one frame at a time.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -10,10 +9,7 @@ namespace UnityEngine
         internal static readonly List<Object> pendingDestroys = new List<Object>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
 
-        // DOTween steps its tweens here each frame with the scaled delta time.
-        public static event Action<float> TweenUpdate;
-
-        // One frame: clocks, Start, Update, coroutines, tweens, physics, LateUpdate, then pending destroys.
+        // One frame: clocks, Start, Update, coroutines, tweens, physics, then pending destroys.
         public static void Tick(float dt)
         {
             Time.Advance(dt);
@@ -44,18 +40,8 @@ namespace UnityEngine
                 }
             }
             coroutines.RemoveAll(c => c.done);
-            if (TweenUpdate != null)
-            {
-                TweenUpdate(Time.deltaTime);
-            }
+            DG.Tweening.ShortcutExtensions.Update(Time.deltaTime);
             Physics.Step(Time.deltaTime);
-            foreach (MonoBehaviour mb in LiveBehaviours())
-            {
-                if (mb.started && IsLive(mb))
-                {
-                    Messages.Send(mb, "LateUpdate");
-                }
-            }
             while (pendingDestroys.Count > 0)
             {
                 Object[] batch = pendingDestroys.ToArray();
@@ -109,7 +95,7 @@ namespace UnityEngine
 
         private static bool IsLive(MonoBehaviour mb)
         {
-            return !mb.destroyed && mb._enabled && mb.awoken && mb._gameObject.activeInHierarchy;
+            return !mb.destroyed && mb.awoken && mb._gameObject.activeInHierarchy;
         }
 
         internal static void StopCoroutines(GameObject go)

@@ -10,7 +10,6 @@ namespace UnityEngine
 {
     public static class PlayerPrefs
     {
-        private static readonly object s_lock = new object();
         private static Dictionary<string, object> s_values;
         private static string s_file;
 
@@ -78,59 +77,41 @@ namespace UnityEngine
 
         public static bool HasKey(string key)
         {
-            lock (s_lock)
-            {
-                return Values.ContainsKey(key);
-            }
+            return Values.ContainsKey(key);
         }
 
         public static void DeleteKey(string key)
         {
-            lock (s_lock)
+            if (Values.Remove(key))
             {
-                if (Values.Remove(key))
-                {
-                    Save();
-                }
+                Save();
             }
         }
 
         public static void DeleteAll()
         {
-            lock (s_lock)
-            {
-                Values.Clear();
-                Save();
-            }
+            Values.Clear();
+            Save();
         }
 
         public static void Save()
         {
-            lock (s_lock)
-            {
-                var values = Values;
-                Directory.CreateDirectory(Path.GetDirectoryName(s_file));
-                File.WriteAllText(s_file, JsonConvert.SerializeObject(values, Formatting.Indented));
-            }
+            var values = Values;
+            Directory.CreateDirectory(Path.GetDirectoryName(s_file));
+            File.WriteAllText(s_file, JsonConvert.SerializeObject(values, Formatting.Indented));
         }
 
         private static void Set(string key, object value)
         {
-            lock (s_lock)
-            {
-                Values[key] = value;
-                Save();
-            }
+            Values[key] = value;
+            Save();
         }
 
         // A key stored under another type answers the default, as in Unity.
         private static T Get<T>(string key, T defaultValue)
         {
-            lock (s_lock)
-            {
-                object value;
-                return Values.TryGetValue(key, out value) && value is T ? (T)value : defaultValue;
-            }
+            object value;
+            return Values.TryGetValue(key, out value) && value is T ? (T)value : defaultValue;
         }
     }
 }

@@ -60,7 +60,6 @@ namespace UnityEngine
                 }
                 return new Vector3(Degrees(ax), Degrees(ay), Degrees(az));
             }
-            set { this = Euler(value); }
         }
 
         private static float Degrees(double radians)
@@ -92,11 +91,6 @@ namespace UnityEngine
             Vector3 u = new Vector3(q.x, q.y, q.z);
             Vector3 t = Vector3.Cross(u, v) * 2f;
             return v + t * q.w + Vector3.Cross(u, t);
-        }
-
-        public override string ToString()
-        {
-            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:F5}, {1:F5}, {2:F5}, {3:F5})", x, y, z, w);
         }
     }
 }

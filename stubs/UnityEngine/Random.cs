@@ -8,12 +8,7 @@ namespace UnityEngine
         // An int in [min, max), as Unity's int overload.
         public static int Range(int min, int max)
         {
-            return max <= min ? min : rng.Next(min, max);
-        }
-
-        public static float Range(float min, float max)
-        {
-            return min + (float)rng.NextDouble() * (max - min);
+            return rng.Next(min, max);
         }
 
         internal static void Reset()

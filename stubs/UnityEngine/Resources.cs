@@ -4,74 +4,58 @@
 //   - TextAsset: a .json, .txt or .bytes file (text = UTF-8 of its bytes).
 //   - GameObject: a .prefab file in the plain text form below. The loaded prefab is an inactive template
 //     kept out of the scene (no messages, not ticked); Instantiate copies it into the scene.
-//   - Material, Texture2D, Texture, RenderTexture, Sprite, Font: a blank object named after the file,
-//     when a file of that name exists (any extension); else null.
-//   - Load(path) or Load(path, typeof(Object)) picks by extension: .prefab, text files, .mat (Material),
-//     .png/.jpg (Texture2D), .ttf/.otf (Font).
+//   - Material, Texture, RenderTexture, Sprite: a blank object named after the file, when a file of that
+//     name exists (any extension); else null.
+//   - Load(path) without a type gives the prefab of that name.
 //   Each (path, type) loads once; later loads give the same object. PlayerLoop.Reset forgets them.
 //
 // PREFAB FORMAT (.prefab, UTF-8 text)
 //   One line per object, then one indented line per component of that object.
 //   Blank lines and lines starting with '#' are skipped.
 //
-//   Object line (at column 0):   <path> [inactive] [layer=<int>] [tag=<tag>]
+//   Object line (at column 0):   <path> [inactive] [layer=<int>]
 //     <path> is the names from the root down, joined by '/': "Ball", "Ball/Model", "Ball/Model/Text".
 //     The first object line is the root; a parent's line comes before its children's lines.
 //     Children keep the order of their lines. Objects are active unless marked "inactive".
 //     Names may not hold '/'; a path whose names hold spaces is written in quotes ("A/Scroll View").
 //
 //   Component line (indented by spaces or a tab):   <Type> [<member>=<value> ...]
-//     <Type> is a class name: full ("com.bribevex.Foo") or simple ("BallControl", "SphereCollider"),
-//     looked up in every loaded assembly (the game's assembly "Game" first, then the engine stand-in).
+//     <Type> is a component class's simple name ("BallControl", "SphereCollider") in any loaded assembly.
 //     Every object has a Transform already: a "Transform" line only sets its members
-//     (localPosition=(x,y,z) localEulerAngles=(x,y,z) localScale=(x,y,z)); a "RectTransform" line
-//     replaces it by a RectTransform (keeping parent and children) and sets its members.
-//     <member> is a field (public or not, the class's or a base class's) or a property with a setter.
-//     The member "enabled" sets Behaviour.enabled.
+//     (localPosition=(x,y,z) localScale=(x,y,z)); a "RectTransform" line replaces it by a RectTransform
+//     (keeping parent and children).
+//     <member> is a public field or a public property with a setter.
 //
-//   Values (no spaces outside quotes, parentheses and brackets):
+//   Values (no spaces outside quotes):
 //     12  -0.5  1e3         number (int, float, double, long: by the member's type)
-//     true  false           bool
-//     "text"                string; \" \\ \n inside
-//     (x,y)  (x,y,z)        Vector2, Vector3
-//     (r,g,b)  (r,g,b,a)    Color (0..1)
-//     Name  A|B             enum value by name (flags joined by '|')
-//     null                  null
+//     "text"                string (no '"' inside)
+//     (x,y,z)               Vector3
 //     @<path>               the object at <path> in this prefab: the GameObject, or its component of
-//                           the member's type (e.g. a Transform, Rigidbody or BallControl member)
-//     @<path>:<Type>        the component <Type> on the object at <path> (for members of a base type)
-//     res:<resource path>   Resources.Load(<resource path>, member's type), e.g. res:Materials/Ball
-//     [v,v,...]             an array or List<T> of values in the forms above
-//     {m=v,m=v,...}         a plain object or struct of the member's type with these members set, e.g.
-//                           AnimationCurve={keys=[{time=0,value=0},{time=1,value=1}]}
+//                           the member's type
 //
-//   Example (Assets/Resources/Prefabs/Ball.prefab):
-//     Ball tag=Ball
-//         Transform localScale=(1,1,1)
+//   Example (Assets/Resources/Prefabs/Game3D/Ball/Ball.prefab):
+//     Ball
 //         SphereCollider radius=0.5
-//         Rigidbody mass=1 drag=0
-//         Renderer sharedMaterial=res:Materials/Ball
-//         BallControl value=2 textObject=@Ball/Text ModelObj=@Ball/Model
-//     Ball/Model
-//         Renderer
-//     Ball/Text inactive
-//         Transform localPosition=(0,0.6,0)
+//         Rigidbody mass=3 drag=0.5
+//         BallControl textObject=@Ball/Text
+//     Ball/Text
+//         TextMeshPro
 //
 // Engine components a prefab may hold (members settable as above):
-//   SphereCollider radius (0.5); BoxCollider center (0,0,0), size (1,1,1);
-//   Rigidbody mass (1), drag (0), useGravity (true), isKinematic (false); a collider belongs to the
-//   Rigidbody on its own object (no compound bodies);
-//   Renderer sharedMaterial; Camera fieldOfView (60); ParticleSystem duration (1 s), shapeRadius (1).
+//   SphereCollider radius (0.5); Rigidbody mass (1), drag (0); a collider belongs to the Rigidbody on its
+//   own object (no compound bodies); Renderer; Camera fieldOfView (60); ParticleSystem duration (1 s);
+//   Canvas sortingLayerName; Text text; TextMeshPro; Image.
 //
 // Instantiate (of a prefab or of a scene object) copies, as Unity does, the members of the game's
 // scripts that Unity serializes: public or [SerializeField] fields (not [NonSerialized], readonly,
 // static, delegates, dictionaries or interfaces); private fields keep what the constructor gives.
 // Links to objects/components inside the copied tree point at the copies (in arrays and lists too).
-// Awake and OnEnable run once the whole copy is made, so a scene written as a prefab has its fields
-// wired before Awake.
+// Awake runs once the whole copy is made, so a scene written as a prefab has its fields wired before
+// Awake.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 
 namespace UnityEngine
 {
@@ -123,25 +107,15 @@ namespace UnityEngine
 
         private static Object LoadFile(string file, string ext, Type type)
         {
-            bool isText = ext == ".json" || ext == ".txt" || ext == ".bytes";
-            if (type == typeof(Object))
-            {
-                type = ext == ".prefab" ? typeof(GameObject) : isText ? typeof(TextAsset) : ext == ".mat" ? typeof(Material)
-                    : ext == ".png" || ext == ".jpg" ? typeof(Texture2D) : ext == ".ttf" || ext == ".otf" ? typeof(Font) : null;
-            }
-            if (type == typeof(GameObject))
+            if (type == typeof(GameObject) || type == typeof(Object))
             {
                 return ext == ".prefab" ? PrefabReader.Read(file) : null;
             }
             if (type == typeof(TextAsset))
             {
-                return isText ? new TextAsset(File.ReadAllBytes(file)) : null;
+                return ext == ".json" || ext == ".txt" || ext == ".bytes" ? new TextAsset(Encoding.UTF8.GetString(File.ReadAllBytes(file))) : null;
             }
-            if (type == typeof(Texture))
-            {
-                type = typeof(Texture2D);
-            }
-            if (type == typeof(Material) || type == typeof(Texture2D) || type == typeof(RenderTexture) || type == typeof(Sprite) || type == typeof(Font))
+            if (type == typeof(Material) || typeof(Texture).IsAssignableFrom(type) || type == typeof(Sprite))
             {
                 return (Object)Activator.CreateInstance(type, true);
             }

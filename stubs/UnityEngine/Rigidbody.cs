@@ -7,7 +7,6 @@ namespace UnityEngine
     {
         public float mass = 1f;
         public float drag;
-        public bool useGravity = true;
         private bool _isKinematic;
         [NonSerialized] internal Vector3 _velocity;
         [NonSerialized] internal Vector3 pendingForce;

@@ -1,13 +1,13 @@
-// Stands in for Unity's UnityEngine.Screen: the screen size (1080x1920 unless the host sets it) and
-// orientation; turning between portrait and landscape swaps width and height, as a device does.
+// Stands in for Unity's UnityEngine.Screen: the screen size (1080x1920) and orientation; turning between
+// portrait and landscape swaps width and height, as a device does.
 namespace UnityEngine
 {
     public static class Screen
     {
         private static ScreenOrientation s_orientation = ScreenOrientation.Portrait;
 
-        public static int width { get; set; } = 1080;
-        public static int height { get; set; } = 1920;
+        public static int width { get; private set; } = 1080;
+        public static int height { get; private set; } = 1920;
 
         public static ScreenOrientation orientation
         {

@@ -1,25 +1,13 @@
 // Stands in for Unity's engine: UnityEngine.TextAsset, a text file loaded by Resources.Load.
-using System.Text;
-
 namespace UnityEngine
 {
     public class TextAsset : Object
     {
-        private readonly byte[] _bytes;
-
-        internal TextAsset(byte[] bytes)
+        internal TextAsset(string text)
         {
-            _bytes = bytes;
+            this.text = text;
         }
 
-        public byte[] bytes
-        {
-            get { return _bytes; }
-        }
-
-        public string text
-        {
-            get { return Encoding.UTF8.GetString(_bytes); }
-        }
+        public string text { get; }
     }
 }

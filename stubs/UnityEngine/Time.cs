@@ -8,7 +8,7 @@ namespace UnityEngine
 
         public static float deltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1f;
-        public static int frameCount { get; internal set; }
+        internal static int frameCount;
 
         public static float time
         {

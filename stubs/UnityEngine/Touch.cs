@@ -1,9 +1,9 @@
-// Stands in for Unity's UnityEngine.Touch: one touch as the host gives it to Input.SetTouches.
+// Stands in for Unity's UnityEngine.Touch: one touch (Input has none: there is no touch screen).
 namespace UnityEngine
 {
     public struct Touch
     {
-        public int fingerId { get; set; }
-        public TouchPhase phase { get; set; }
+        public int fingerId { get; }
+        public TouchPhase phase { get; }
     }
 }

@@ -41,11 +41,6 @@ namespace UnityEngine
             return children[index];
         }
 
-        public void SetParent(Transform p)
-        {
-            SetParent(p, true);
-        }
-
         public void SetParent(Transform p, bool worldPositionStays)
         {
             Vector3 pos = position;
@@ -104,22 +99,10 @@ namespace UnityEngine
             set { _localPosition = value; }
         }
 
-        public Quaternion localRotation
-        {
-            get { return _localRotation; }
-            set { _localRotation = value; }
-        }
-
         public Vector3 localScale
         {
             get { return _localScale; }
             set { _localScale = value; }
-        }
-
-        public Vector3 localEulerAngles
-        {
-            get { return _localRotation.eulerAngles; }
-            set { _localRotation = Quaternion.Euler(value); }
         }
 
         public Vector3 position
@@ -148,16 +131,6 @@ namespace UnityEngine
         public Vector3 forward
         {
             get { return rotation * Vector3.forward; }
-        }
-
-        public Vector3 up
-        {
-            get { return rotation * Vector3.up; }
-        }
-
-        public Vector3 right
-        {
-            get { return rotation * Vector3.right; }
         }
 
         internal Vector3 TransformPoint(Vector3 p)

@@ -40,10 +40,5 @@ namespace UnityEngine
         {
             return x.GetHashCode() ^ (y.GetHashCode() << 2);
         }
-
-        public override string ToString()
-        {
-            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:F2}, {1:F2})", x, y);
-        }
     }
 }

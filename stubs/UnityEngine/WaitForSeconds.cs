@@ -1,7 +1,7 @@
 // Stands in for Unity's engine: UnityEngine.WaitForSeconds, a coroutine pause on scaled time.
 namespace UnityEngine
 {
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
 

@@ -3,6 +3,7 @@ using com.bribevex;
 using NativeLayer;
 using UnityEngine;
 using Xunit;
+using static BallGameTests;
 
 public class AdSDKTests
 {
@@ -15,7 +16,7 @@ public class AdSDKTests
     public void SuccessfulInitLoadsTheAds()
     {
         IdiomSDKManager.isInit = false;
-        SDKCallBackTests.Start();   // the start initialises the ad SDK
+        Start();   // the start initialises the ad SDK
         Program.Tick(1f);
 
         Assert.True(IdiomSDKManager.isInit);
@@ -26,7 +27,7 @@ public class AdSDKTests
     [Fact]
     public void LoadedBannerIsShownAndReloaded50sLater()
     {
-        SDKCallBackTests.Start();
+        Start();
         Program.Tick(1.5f);
         Assert.Equal(1, Count("ATBannerAd.showBannerAd"));
 
@@ -40,7 +41,7 @@ public class AdSDKTests
     [Fact]
     public void InterstitialCloseEndsTheShowAndLoadsTheNext()
     {
-        SDKCallBackTests.Start();
+        Start();
         Program.Tick(1.5f);
         int ended = 0;
         IdiomSDKManager.interstitalCallback.showEndAction = () => ended++;
@@ -56,7 +57,7 @@ public class AdSDKTests
     [Fact]
     public void FailedShowOrPlayAlsoEndsTheShow()
     {
-        SDKCallBackTests.Start();
+        Start();
         Program.Tick(1.5f);
         int ended = 0;
         IdiomSDKManager.interstitalCallback.showEndAction = () => ended++;

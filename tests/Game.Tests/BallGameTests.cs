@@ -12,7 +12,9 @@ using com.bribevex.Context.Game3D;
 using com.bribevex.Context.Game3D.constants;
 using com.bribevex.Context.Game3D.manager;
 using com.bribevex.Context.Game3D.responder;
+using com.bribevex.Context.Game.Login;
 using com.bribevex.Context.UI;
+using NativeLayer;
 using UnityEngine;
 using Xunit;
 
@@ -20,33 +22,31 @@ public class BallGameTests
 {
     // The program's start, as a Unity player runs it: the scene loads, then frames run. A new
     // save folder unless the last run's save is kept; the game's singletons are those of a new run.
-    private static Scene Start(bool keepSave = false)
+    internal static Scene Start(bool keepSave = false)
     {
         PlayerLoop.Reset();
         Input.SetMouse(Vector3.zero, false);
+        NativeBridge.Calls.Clear();
         if (!keepSave)
         {
             Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "ballgame-tests", Path.GetRandomFileName());
         }
-        Fresh<NResponder>();
-        Fresh<Game3DModelLocator>();
-        Fresh<BallModel>();
-        Fresh<BallSignalManager>();
-        Fresh<UIModel>();
-        Fresh<UISignalManager>();
+        UITest.Fresh<NResponder>();
+        UITest.Fresh<Game3DModelLocator>();
+        UITest.Fresh<BallModel>();
+        UITest.Fresh<BallSignalManager>();
+        UITest.Fresh<UIModel>();
+        UITest.Fresh<UISignalManager>();
+        UITest.Fresh<LoginModel>();
+        UITest.Fresh<LoginSignalManager>();
         typeof(PrefabPool3DManager).GetField("instanceMap", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         Scene scene = Scene.Load();
         Program.Tick(0.5f);
         return scene;
     }
 
-    private static void Fresh<T>() where T : class
-    {
-        typeof(Singleton<T>).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-    }
-
-    // What an earlier run left in the save: the level and the table.
-    private static void Save(int level, params BallData[] balls)
+    // A start from what an earlier run left in the save: the level and the table.
+    private static Scene Start(int level, params BallData[] balls)
     {
         Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "ballgame-tests", Path.GetRandomFileName());
         ManagerMediator.CommonManager = new CommonManager();
@@ -55,6 +55,7 @@ public class BallGameTests
         record.Role.CurrentNum = level;
         record.Role.BallDatas = balls.ToList();
         record.SaveRole();
+        return Start(keepSave: true);
     }
 
     private static List<BallControl> TableBalls(Scene scene)
@@ -91,8 +92,7 @@ public class BallGameTests
         // The guide shows the aiming line before any press.
         Assert.True(scene.Arrow.arrowObject.activeSelf);
 
-        Save(12, new BallData(3, -2f, 0.5f, 1f), new BallData(5, 0f, 0.5f, 2f), new BallData(9, 2f, 0.5f, 1f));
-        scene = Start(keepSave: true);
+        scene = Start(12, new BallData(3, -2f, 0.5f, 1f), new BallData(5, 0f, 0.5f, 2f), new BallData(9, 2f, 0.5f, 1f));
         model = Game3DModelLocator.Instance;
         Assert.Equal((12, 3, 9), (model.level, model.numberFrom, model.numberTo));
         Assert.Equal(new[] { 3, 5, 9 }, TableBalls(scene).Select(b => b.value));
@@ -128,8 +128,7 @@ public class BallGameTests
     [Fact]
     public void EqualBallsMergeAndTwoQuickMergesGiveAStar()
     {
-        Save(6, new BallData(3, -2f, 0.4f, 0f), new BallData(3, 2f, 0.4f, 0f), new BallData(2, -2f, 0.4f, 3f), new BallData(2, 2f, 0.4f, 3f));
-        Scene scene = Start(keepSave: true);
+        Scene scene = Start(6, new BallData(3, -2f, 0.4f, 0f), new BallData(3, 2f, 0.4f, 0f), new BallData(2, -2f, 0.4f, 3f), new BallData(2, 2f, 0.4f, 3f));
         List<BallControl> balls = TableBalls(scene);
         int score = ManagerMediator.GameRecord.Role.CurrentScore;
         Thread.Sleep(200);
@@ -150,8 +149,7 @@ public class BallGameTests
     [Fact]
     public void ReachingTheLevelValueLevelsUp()
     {
-        Save(12, new BallData(11, -2f, 0.6f, 1f), new BallData(11, 2f, 0.6f, 1f), new BallData(3, 0f, 0.4f, -1f));
-        Scene scene = Start(keepSave: true);
+        Scene scene = Start(12, new BallData(11, -2f, 0.6f, 1f), new BallData(11, 2f, 0.6f, 1f), new BallData(3, 0f, 0.4f, -1f));
         List<BallControl> balls = TableBalls(scene);
         Touch(balls[0], balls[1]);
         Program.Tick(Program.FrameTime * 2);
@@ -169,15 +167,13 @@ public class BallGameTests
     [Fact]
     public void RestartAndClearTableEvents()
     {
-        Save(12, new BallData(3, -2f, 0.4f, 1f), new BallData(5, 2f, 0.4f, 1f));
-        Scene scene = Start(keepSave: true);
+        Scene scene = Start(12, new BallData(3, -2f, 0.4f, 1f), new BallData(5, 2f, 0.4f, 1f));
         NResponder.Instance.dispatchEvent("cleartable", null);
         Program.Tick(Program.FrameTime);
         Assert.Empty(TableBalls(scene));
         Assert.NotNull(Game3DModelLocator.Instance.waitBall);
 
-        Save(12, new BallData(3, -2f, 0.4f, 1f));
-        scene = Start(keepSave: true);
+        scene = Start(12, new BallData(3, -2f, 0.4f, 1f));
         NResponder.Instance.dispatchEvent("restartgame", null);
         Program.Tick(0.2f);
         Assert.Equal(6, Game3DModelLocator.Instance.level);
@@ -189,8 +185,7 @@ public class BallGameTests
     [Fact]
     public void ColourBallMergesWithAnyBallAndBombBurstsSmallBalls()
     {
-        Save(12, new BallData(8, 0f, 0.7f, 0f));
-        Scene scene = Start(keepSave: true);
+        Scene scene = Start(12, new BallData(8, 0f, 0.7f, 0f));
         NResponder.Instance.dispatchEvent("usecolorball", null);
         Assert.Equal(BallType.color, Game3DModelLocator.Instance.waitBall.GetComponent<BallControl>().ballType);
         Throw(Vector3.forward);
@@ -199,8 +194,7 @@ public class BallGameTests
         Assert.Equal(new[] { 9 }, TableBalls(scene).Select(b => b.value));
         Assert.DoesNotContain(scene.Game3D.ballContainer.GetComponentsInChildren<BallControl>(), b => b.ballType == BallType.color);
 
-        Save(12, new BallData(3, 0f, 0.4f, 0f), new BallData(8, 1.6f, 0.7f, 0.5f));
-        scene = Start(keepSave: true);
+        scene = Start(12, new BallData(3, 0f, 0.4f, 0f), new BallData(8, 1.6f, 0.7f, 0.5f));
         NResponder.Instance.dispatchEvent("usebombball", null);
         Assert.Equal(BallType.bomb, Game3DModelLocator.Instance.waitBall.GetComponent<BallControl>().ballType);
         Throw(Vector3.forward);
@@ -214,8 +208,7 @@ public class BallGameTests
     [Fact]
     public void BuffCameraSkinAndTableEvents()
     {
-        Save(6, new BallData(1, -2f, 0.4f, 1f), new BallData(2, 0f, 0.4f, 2f), new BallData(3, 2f, 0.4f, 1f));
-        Scene scene = Start(keepSave: true);
+        Scene scene = Start(6, new BallData(1, -2f, 0.4f, 1f), new BallData(2, 0f, 0.4f, 2f), new BallData(3, 2f, 0.4f, 1f));
         NResponder.Instance.dispatchEvent("addbuff", new ArrayList { BallBuffType.star, 2 });
         Assert.Equal(2, TableBalls(scene).Count(b => b.buffType == BallBuffType.star));
         NResponder.Instance.dispatchEvent("removebuff", new ArrayList { BallBuffType.star });
@@ -243,8 +236,7 @@ public class BallGameTests
     [Fact]
     public void StarAndRedBuffsPayOut()
     {
-        Save(6, new BallData(2, -2f, 0.4f, 1f), new BallData(2, 2f, 0.4f, 1f), new BallData(3, -2f, 0.4f, 3f), new BallData(3, 2f, 0.4f, 3f));
-        Scene scene = Start(keepSave: true);
+        Scene scene = Start(6, new BallData(2, -2f, 0.4f, 1f), new BallData(2, 2f, 0.4f, 1f), new BallData(3, -2f, 0.4f, 3f), new BallData(3, 2f, 0.4f, 3f));
         List<BallControl> balls = TableBalls(scene);
         balls[0].setBuff(BallBuffType.star);
         Touch(balls[0], balls[1]);

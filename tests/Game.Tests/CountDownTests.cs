@@ -4,6 +4,12 @@ using Xunit;
 
 public class CountDownTests
 {
+    // A scene left by another test would tick the same timers.
+    public CountDownTests()
+    {
+        PlayerLoop.Reset();
+    }
+
     private static void Second(CountDownTimeManager manager)
     {
         PlayerLoop.Tick(1.01f);

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using ChannelReport;
 using com.bribevex;
@@ -14,33 +12,14 @@ using NativeLayer;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
+using static BallGameTests;
 
 public class SDKCallBackTests
 {
-    // The program's start as the Unity player runs it, with the login singletons of a new run.
-    internal static Scene Start()
-    {
-        PlayerLoop.Reset();
-        Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "ballgame-tests", Path.GetRandomFileName());
-        Fresh<LoginModel>();
-        Fresh<LoginSignalManager>();
-        Fresh<UIModel>();
-        Fresh<UISignalManager>();
-        NativeBridge.Calls.Clear();
-        Scene scene = Scene.Load();
-        Program.Tick(0.5f);
-        return scene;
-    }
-
-    private static void Fresh<T>() where T : class
-    {
-        typeof(Singleton<T>).GetField("s_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-    }
-
     // UnitySendMessage("AllSDKCallBack", "OnSDKCallBack", json), as the Android layer calls it.
-    private static void Android(Scene scene, string json)
+    private static void Android(string json)
     {
-        scene.SDKCallBack.GetComponent<AllSDKCallBack>().OnSDKCallBack(json);
+        SdkActions.Run("android", json);
     }
 
     private static List<string> Logged(LogType type, Action action)
@@ -48,30 +27,24 @@ public class SDKCallBackTests
         List<string> logs = new List<string>();
         Action<string, string, LogType> onLog = (text, stack, t) => { if (t == type) logs.Add(text); };
         Application.logMessageReceived += onLog;
-        try
-        {
-            action();
-        }
-        finally
-        {
-            Application.logMessageReceived -= onLog;
-        }
+        action();
+        Application.logMessageReceived -= onLog;
         return logs;
     }
 
     [Fact]
     public void InitSdkSetsThePlatformAndAsksForTheYYBLogin()
     {
-        Scene scene = Start();
+        Start();
         int asked = 0;
         LoginSignalManager.Instance.ViewSignalManager.LoginYYBSignal.AddListener(() => asked++);
 
-        Android(scene, "{\"result\":true,\"action\":\"initsdk\",\"platform\":\"oppo\"}");
+        Android("{\"result\":true,\"action\":\"initsdk\",\"platform\":\"oppo\"}");
         Assert.Equal(Platform.OPPO, AllSDKManager.PlatformId);
         Assert.Equal(1, asked);
 
         // No platform named: nothing changes.
-        Android(scene, "{\"result\":true,\"action\":\"initsdk\",\"platform\":\"\"}");
+        Android("{\"result\":true,\"action\":\"initsdk\",\"platform\":\"\"}");
         Assert.Equal(Platform.OPPO, AllSDKManager.PlatformId);
         Assert.Equal(1, asked);
     }
@@ -79,12 +52,12 @@ public class SDKCallBackTests
     [Fact]
     public void LoginRecordsTheAccountAndEntersTheGame()
     {
-        Scene scene = Start();
+        Start();
         List<bool> entered = new List<bool>();
         LoginSignalManager.Instance.CommandSignalManager.LoginEnterSignal.AddListener(entered.Add);
         AllSDKManager.haveLogin = false;
 
-        Android(scene, "{\"result\":true,\"action\":\"login\",\"userId\":\"u7\",\"platform\":\"mi\"}");
+        Android("{\"result\":true,\"action\":\"login\",\"userId\":\"u7\",\"platform\":\"mi\"}");
 
         Assert.Equal("u7", LoginModel.Instance.AccountId);
         Assert.Equal(string.Empty, LoginModel.Instance.Password);
@@ -96,18 +69,18 @@ public class SDKCallBackTests
     [Fact]
     public void LogoutAsksForReloginAndOnYYBHidesTheWaitView()
     {
-        Scene scene = Start();
+        Start();
         int relogin = 0;
         LoginSignalManager.Instance.CommandSignalManager.ReloginSignal.AddListener(() => relogin++);
         UIModel.Instance.IsShowWaitServerResponse = true;
 
-        Android(scene, "{\"result\":true,\"action\":\"initsdk\",\"platform\":\"huawei\"}");
-        Android(scene, "{\"result\":true,\"action\":\"logout\"}");
+        Android("{\"result\":true,\"action\":\"initsdk\",\"platform\":\"huawei\"}");
+        Android("{\"result\":true,\"action\":\"logout\"}");
         Assert.Equal(1, relogin);
         Assert.True(UIModel.Instance.IsShowWaitServerResponse);
 
-        Android(scene, "{\"result\":true,\"action\":\"initsdk\",\"platform\":\"yyb\"}");
-        Android(scene, "{\"result\":true,\"action\":\"logout\"}");
+        Android("{\"result\":true,\"action\":\"initsdk\",\"platform\":\"yyb\"}");
+        Android("{\"result\":true,\"action\":\"logout\"}");
         Assert.Equal(2, relogin);
         Assert.False(UIModel.Instance.IsShowWaitServerResponse);
     }
@@ -115,10 +88,10 @@ public class SDKCallBackTests
     [Fact]
     public void RewardWithGoldIsReportedToTheNativeLayer()
     {
-        Scene scene = Start();
+        Start();
 
-        Android(scene, "{\"result\":true,\"action\":\"tuiaReward\",\"gold\":30}");
-        Android(scene, "{\"result\":true,\"action\":\"tuiaReward\",\"gold\":0}");
+        Android("{\"result\":true,\"action\":\"tuiaReward\",\"gold\":30}");
+        Android("{\"result\":true,\"action\":\"tuiaReward\",\"gold\":0}");
 
         Assert.Equal(new[] { "rewardHudongReport(reward, 30)" }, NativeBridge.Calls.Where(c => c.StartsWith("rewardHudong")));
     }
@@ -126,9 +99,9 @@ public class SDKCallBackTests
     [Fact]
     public void TuoKeCallbackReachesTuoKeADManager()
     {
-        Scene scene = Start();
+        Start();
 
-        Android(scene, "{\"result\":true,\"action\":\"TuoKeCallback\",\"key\":\"click\",\"value\":\"3\"}");
+        Android("{\"result\":true,\"action\":\"TuoKeCallback\",\"key\":\"click\",\"value\":\"3\"}");
 
         Assert.Equal("3", TuoKeADManager.callbackValues["click"]);
     }
@@ -136,9 +109,9 @@ public class SDKCallBackTests
     [Fact]
     public void KeyboardSetsTheInputText()
     {
-        Scene scene = Start();
+        Start();
 
-        Android(scene, "{\"result\":true,\"action\":\"keyboard\",\"text\":\"成语\"}");
+        Android("{\"result\":true,\"action\":\"keyboard\",\"text\":\"成语\"}");
 
         Assert.Equal("成语", AllSDKManager.inputText);
     }
@@ -146,11 +119,11 @@ public class SDKCallBackTests
     [Fact]
     public void ActiveShowsAnInterstitialOnlyWhenOneIsReady()
     {
-        Scene scene = Start();
+        Start();
         Program.Tick(1.5f);   // the ad SDK started and loaded
 
-        Android(scene, "{\"result\":true,\"action\":\"active\"}");
-        Android(scene, "{\"result\":true,\"action\":\"active\"}");   // the one ready is used
+        Android("{\"result\":true,\"action\":\"active\"}");
+        Android("{\"result\":true,\"action\":\"active\"}");   // the one ready is used
 
         Assert.Single(NativeBridge.Calls, c => c.StartsWith("ATInterstitialAd.showInterstitialAd"));
     }
@@ -158,24 +131,24 @@ public class SDKCallBackTests
     [Fact]
     public void RotateTurnsTheScreen()
     {
-        Scene scene = Start();
+        Start();
 
-        Android(scene, "{\"result\":true,\"action\":\"rotate\",\"rotate\":\"0\"}");
+        Android("{\"result\":true,\"action\":\"rotate\",\"rotate\":\"0\"}");
         Assert.Equal(ScreenOrientation.LandscapeLeft, Screen.orientation);
-        Android(scene, "{\"result\":true,\"action\":\"rotate\",\"rotate\":\"1\"}");
+        Android("{\"result\":true,\"action\":\"rotate\",\"rotate\":\"1\"}");
         Assert.Equal(ScreenOrientation.Portrait, Screen.orientation);
     }
 
     [Fact]
     public void UnknownActionOrFailedResultIsLoggedAndChangesNothing()
     {
-        Scene scene = Start();
+        Start();
         AllSDKManager.haveLogin = false;
 
         List<string> errors = Logged(LogType.Error, () =>
         {
-            Android(scene, "{\"result\":true,\"action\":\"share\"}");
-            Android(scene, "{\"result\":false,\"action\":\"login\",\"userId\":\"u9\"}");
+            Android("{\"result\":true,\"action\":\"share\"}");
+            Android("{\"result\":false,\"action\":\"login\",\"userId\":\"u9\"}");
         });
 
         Assert.Contains(errors, e => e.Contains("have not deal with the action : share"));
@@ -237,22 +210,27 @@ public class SDKCallBackTests
         Assert.Equal(1f, Time.timeScale);
     }
 
-    // Frames run until the report server has answered `count` requests (the answers come on its own thread).
-    private static string[] Reports(int count)
+    // AllSDKCallBack.DoReport as the host calls it; frames run until the report server has answered `count`
+    // requests (it answers on its own thread). Gives those requests and the warnings logged meanwhile.
+    private static (string[], List<string>) DoReport(int count)
     {
-        for (int i = 0; i < 500; i++)
+        ReportServer.Start();
+        lock (ReportServer.Requests) { ReportServer.Requests.Clear(); }
+        List<string> warnings = Logged(LogType.Warning, () =>
         {
-            Program.Tick(Program.FrameTime);
-            lock (ReportServer.Requests)
+            AllSDKCallBack.DoReport();
+            for (int i = 0; i < 500 && Requests().Length < count; i++)
             {
-                if (ReportServer.Requests.Count >= count)
-                {
-                    break;
-                }
+                Program.Tick(Program.FrameTime);
+                Thread.Sleep(5);
             }
-            Thread.Sleep(5);
-        }
-        Program.Tick(0.1f);
+            Program.Tick(0.1f);
+        });
+        return (Requests(), warnings);
+    }
+
+    private static string[] Requests()
+    {
         lock (ReportServer.Requests)
         {
             return ReportServer.Requests.ToArray();
@@ -263,15 +241,7 @@ public class SDKCallBackTests
     public void DoReportRegistersThePlayerAndReportsItsLogin()
     {
         Start();
-        ReportServer.Start();
-        lock (ReportServer.Requests) { ReportServer.Requests.Clear(); }
-
-        string[] requests = null;
-        List<string> warnings = Logged(LogType.Warning, () =>
-        {
-            AllSDKCallBack.DoReport();
-            requests = Reports(3);
-        });
+        var (requests, warnings) = DoReport(3);
 
         string channel = "?channel=0&f=1&gameid=5692&serverid=1&key=ballgame";
         Assert.Contains("/startclient" + channel + " -> ok", requests);
@@ -285,16 +255,8 @@ public class SDKCallBackTests
     public void RefusedRegisterLogsAWarning()
     {
         Start();
-        ReportServer.Start();
-        lock (ReportServer.Requests) { ReportServer.Requests.Clear(); }
         ManagerMediator.GameRecord.RoleId = 0;   // no player id
-
-        string[] requests = null;
-        List<string> warnings = Logged(LogType.Warning, () =>
-        {
-            AllSDKCallBack.DoReport();
-            requests = Reports(2);
-        });
+        var (requests, warnings) = DoReport(2);
 
         Assert.Contains(warnings, w => w.Contains("register fail"));
         Assert.DoesNotContain(requests, r => r.StartsWith("/login"));

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using com.bribevex.Common;
 
 namespace com.bribevex.ChannelSDK
 {
@@ -12,7 +11,6 @@ namespace com.bribevex.ChannelSDK
 
         public static void callbackHandler(string key, string value)
         {
-            LogManager.Log("TuoKeADManager callbackHandler : key = " + key + ", value = " + value);
             callbackValues[key] = value;
         }
     }

@@ -10,16 +10,7 @@ namespace com.bribevex.Common
     {
         public static object ImportFromJsonContent(string jsonContent, Type type)
         {
-            try
-            {
-                return JsonUtility.FromJson(jsonContent, type);
-            }
-            catch (Exception ex)
-            {
-                // 内容损坏时返回null，由调用者重建默认数据
-                LogManager.LogError("Json解析失败 ", type.Name, " ", ex.Message);
-                return null;
-            }
+            return JsonUtility.FromJson(jsonContent, type);
         }
 
         public static string ToJson(object obj)

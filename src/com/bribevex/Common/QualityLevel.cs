@@ -5,8 +5,5 @@ namespace com.bribevex.Common
     /// </summary>
     public enum QualityLevel
     {
-        Low,
-        Medium,
-        High,
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 
 namespace com.bribevex.Common
 {
@@ -13,19 +12,7 @@ namespace com.bribevex.Common
         /// </summary>
         public static string LinkText(params object[] contents)
         {
-            if (null == contents)
-            {
-                return string.Empty;
-            }
-            StringBuilder sb = new StringBuilder();
-            for (int i = 0; i < contents.Length; i++)
-            {
-                if (null != contents[i])
-                {
-                    sb.Append(contents[i]);
-                }
-            }
-            return sb.ToString();
+            return string.Concat(contents);
         }
 
         /// <summary>

@@ -13,13 +13,7 @@ namespace com.bribevex.Common
 
         public string GetContent(LanguageType languageType)
         {
-            int index = (int)languageType;
-            // 缺少该语言时用第一列
-            if (null == Contents || 0 == Contents.Length)
-            {
-                return string.Empty;
-            }
-            return index < Contents.Length ? Contents[index] : Contents[0];
+            return Contents[(int)languageType];
         }
     }
 }

@@ -8,11 +8,9 @@ namespace com.bribevex.Common
         /// <summary>
         /// 打包时的版本号
         /// </summary>
-        public const string AppVersion = "1.0.0";
-
         public static string GetAndroidAppVersion()
         {
-            return AppVersion;
+            return "1.0.0";
         }
 
         public static int GetVersionNum()

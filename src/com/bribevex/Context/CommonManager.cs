@@ -9,27 +9,14 @@ namespace com.bribevex.Context
     /// </summary>
     public class CommonManager
     {
-        public SystemTimeManager SystemTimeManager { get; private set; }
-        public TaskQueueManager TaskQueueManager { get; private set; }
-        public AudioManager AudioManager { get; private set; }
-        public DataManager DataManager { get; private set; }
-        public GameRecord GameRecord { get; private set; }
-        public ScreenDevice ScreenDevice { get; private set; }
-        public ActorObjectManager ActorObjectManager { get; private set; }
-        public UIDynamicEffectManager UIDynamicEffectManager { get; private set; }
-        public PrefabPoolManager UIModelPreloadedPrefabPoolManager { get; private set; }
-
-        public CommonManager()
-        {
-            SystemTimeManager = new SystemTimeManager();
-            TaskQueueManager = new TaskQueueManager();
-            AudioManager = new AudioManager();
-            DataManager = new DataManager();
-            GameRecord = new GameRecord();
-            ScreenDevice = new ScreenDevice();
-            ActorObjectManager = new ActorObjectManager();
-            UIDynamicEffectManager = new UIDynamicEffectManager();
-            UIModelPreloadedPrefabPoolManager = new PrefabPoolManager();
-        }
+        public readonly SystemTimeManager SystemTimeManager = new SystemTimeManager();
+        public readonly TaskQueueManager TaskQueueManager = new TaskQueueManager();
+        public readonly AudioManager AudioManager = new AudioManager();
+        public readonly DataManager DataManager = new DataManager();
+        public readonly GameRecord GameRecord = new GameRecord();
+        public readonly ScreenDevice ScreenDevice = new ScreenDevice();
+        public readonly ActorObjectManager ActorObjectManager = new ActorObjectManager();
+        public readonly UIDynamicEffectManager UIDynamicEffectManager = new UIDynamicEffectManager();
+        public readonly PrefabPoolManager UIModelPreloadedPrefabPoolManager = new PrefabPoolManager();
     }
 }

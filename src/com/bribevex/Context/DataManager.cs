@@ -90,13 +90,7 @@ namespace com.bribevex.Context
             FieldInfo idField = typeof(T).GetField("Id");
             foreach (T row in tableRows.Rows)
             {
-                int id = (int)idField.GetValue(row);
-                if (table.Rows.ContainsKey(id))
-                {
-                    LogManager.LogError("表格Id重复 ", typeof(T).Name, " ", id);
-                    continue;
-                }
-                table.Rows.Add(id, row);
+                table.Rows.Add((int)idField.GetValue(row), row);
                 table.Lines.Add(row);
             }
             return table;

@@ -8,11 +8,9 @@ namespace com.bribevex.nativecode
         /// <summary>
         /// 安装包的包名(bundle id)
         /// </summary>
-        public const string PackageName = "com.bribevex.ballgame";
-
         public static string GetPackageName()
         {
-            return PackageName;
+            return "com.bribevex.ballgame";
         }
     }
 }

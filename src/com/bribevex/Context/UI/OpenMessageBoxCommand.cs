@@ -11,7 +11,7 @@ namespace com.bribevex.Context.UI
         public class CommandParam
         {
             // 按下标选择的提示框
-            public static readonly UIDefine.Name[] MessageBoxNames =
+            private static readonly UIDefine.Name[] MessageBoxNames =
             {
                 UIDefine.Name.MessageBox1,
                 UIDefine.Name.MessageBox2,
@@ -22,22 +22,20 @@ namespace com.bribevex.Context.UI
 
             private readonly Action _confirmAction;
             private readonly Action _cancelAction;
+            private readonly int _messageBoxIndex;
+            // 点按钮后关闭提示框
+            private readonly bool _isCloseOnClick;
 
-            public MessageBoxDictType MessageBoxDictType { get; private set; }
             public string TitleString { get; private set; }
             public string ContentString1 { get; private set; }
             public string WarningContentString { get; private set; }
             public string ConfirmString { get; private set; }
             public string CancelString { get; private set; }
-            public int MessageBoxIndex { get; private set; }
-            // 点按钮后关闭提示框
-            public bool IsCloseOnClick { get; private set; }
 
             public CommandParam(MessageBoxDictType messageBoxDictType, Action confirmAction, Action cancelAction,
                 string titleString, string contentString1, string warningContentString, string confirmString,
                 string cancelString, int messageBoxIndex, bool isCloseOnClick)
             {
-                MessageBoxDictType = messageBoxDictType;
                 _confirmAction = confirmAction;
                 _cancelAction = cancelAction;
                 TitleString = titleString;
@@ -45,13 +43,13 @@ namespace com.bribevex.Context.UI
                 WarningContentString = warningContentString;
                 ConfirmString = confirmString;
                 CancelString = cancelString;
-                MessageBoxIndex = messageBoxIndex;
-                IsCloseOnClick = isCloseOnClick;
+                _messageBoxIndex = messageBoxIndex;
+                _isCloseOnClick = isCloseOnClick;
             }
 
             public UIDefine.Name UIName
             {
-                get { return MessageBoxNames[MessageBoxIndex]; }
+                get { return MessageBoxNames[_messageBoxIndex]; }
             }
 
             public void ConfirmAction()
@@ -74,7 +72,7 @@ namespace com.bribevex.Context.UI
 
             private void CloseOnClick()
             {
-                if (IsCloseOnClick)
+                if (_isCloseOnClick)
                 {
                     Singleton<UISignalManager>.Instance.CloseUISignal.Dispatch(UIName);
                 }
@@ -86,11 +84,6 @@ namespace com.bribevex.Context.UI
 
         public override void Execute()
         {
-            if (Param.MessageBoxIndex < 0 || Param.MessageBoxIndex >= CommandParam.MessageBoxNames.Length)
-            {
-                LogManager.LogError("没有这种提示框 ", Param.MessageBoxIndex);
-                return;
-            }
             UISignalManager.OpenUISignal.Dispatch(new OpenUICommand.CommandParam(Param.UIName, Param));
         }
     }

@@ -15,10 +15,6 @@ namespace com.bribevex.Context.UI
 
         public override void Execute()
         {
-            if (null == UIModel.SceneBackgroundElementView)
-            {
-                return;
-            }
             if (IsShow)
             {
                 UIModel.SceneBackgroundElementView.SetBackground(SpriteId);

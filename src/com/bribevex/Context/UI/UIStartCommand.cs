@@ -23,16 +23,9 @@ namespace com.bribevex.Context.UI
             UIModel.UICanvasGo = loader.InstanceAsset;
             UIModel.RootTransform = root;
             UIModel.UIPrefabRoot = root;
-            foreach (SortingLayerType sortingLayerType in Enum.GetValues(typeof(SortingLayerType)))
+            foreach (string sortingLayerName in Enum.GetNames(typeof(SortingLayerType)))
             {
-                string sortingLayerName = sortingLayerType.ToString();
-                Transform canvasTransform = root.Find(sortingLayerName);
-                if (null == canvasTransform)
-                {
-                    LogManager.LogError("Can't find canvas of ", sortingLayerName);
-                    continue;
-                }
-                UIModel.Canvases[sortingLayerName] = canvasTransform.GetComponent<Canvas>();
+                UIModel.Canvases[sortingLayerName] = root.Find(sortingLayerName).GetComponent<Canvas>();
             }
             UIModel.UI2DCamera = root.Find("UI2DCamera").GetComponent<Camera>();
             UIModel.UI2DHighlightCamera = root.Find("UI2DHighlightCamera").GetComponent<Camera>();

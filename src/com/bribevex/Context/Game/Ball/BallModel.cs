@@ -71,10 +71,6 @@ namespace com.bribevex.Context.Game.Ball
         public void SaveScore(int score)
         {
             Role.CurrentScore += score;
-            if (Role.CurrentScore > Role.HighScore)
-            {
-                Role.HighScore = Role.CurrentScore;
-            }
             ManagerMediator.GameRecord.SaveRole();
         }
 
@@ -88,11 +84,6 @@ namespace com.bribevex.Context.Game.Ball
         /// </summary>
         public void AddItem(int itemId, float count)
         {
-            if (itemId != 1)
-            {
-                LogManager.LogError("未知道具", itemId);
-                return;
-            }
             Role.Gold += (int)count;
             ManagerMediator.GameRecord.SaveRole();
         }

@@ -1,7 +1,0 @@
-// Stands in for Unity's UnityEngine.EventSystems.AbstractEventData.
-namespace UnityEngine.EventSystems
-{
-    public abstract class AbstractEventData
-    {
-    }
-}

@@ -1,7 +1,0 @@
-// Stands in for Unity's UnityEngine.EventSystems.BaseEventData.
-namespace UnityEngine.EventSystems
-{
-    public class BaseEventData : AbstractEventData
-    {
-    }
-}

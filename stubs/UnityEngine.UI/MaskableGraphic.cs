@@ -1,7 +1,0 @@
-// Stands in for Unity's UnityEngine.UI.MaskableGraphic.
-namespace UnityEngine.UI
-{
-    public class MaskableGraphic : Graphic
-    {
-    }
-}
