@@ -796,10 +796,7 @@ public class Game3DControl : MonoBehaviour {
             BallModel.Instance.BallDatas = new List<BallData>();
         }
         //先删掉
-        while(BallModel.Instance.BallDatas.Count > ballContainer.transform.childCount)
-        {
-            BallModel.Instance.BallDatas.Remove(BallModel.Instance.BallDatas[0]);
-        }
+        BallModel.Instance.BallDatas.Clear();
         
         for(int i=0;i<ballContainer.transform.childCount;i++){
             GameObject childMovie = ballContainer.transform.GetChild(i).gameObject;
@@ -815,20 +812,7 @@ public class Game3DControl : MonoBehaviour {
                 rr.isKinematic = false;
             }
             
-
-            // Entries are matched by child index. New balls are skipped, but their index is still
-            // used.
-            if (i < BallModel.Instance.BallDatas.Count)
-            {
-                BallModel.Instance.BallDatas[i].Num = ballControl.value;
-                BallModel.Instance.BallDatas[i].X = childMovie.transform.position.x;
-                BallModel.Instance.BallDatas[i].Y = childMovie.transform.position.y;
-                BallModel.Instance.BallDatas[i].Z = childMovie.transform.position.z;
-            }
-            else
-            {
-                BallModel.Instance.BallDatas.Add(new BallData(ballControl.value, childMovie.transform.position.x, childMovie.transform.position.y, childMovie.transform.position.z));
-            }
+            BallModel.Instance.BallDatas.Add(new BallData(ballControl.value, childMovie.transform.position.x, childMovie.transform.position.y, childMovie.transform.position.z));
         }
         BallModel.Instance.SaveBallData();
     }

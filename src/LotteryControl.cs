@@ -39,9 +39,10 @@ public class LotteryControl : MonoBehaviour
             return;
         }
         //index -_currentIndex 差值
-        int maxIndex = (_currentIndex == index ? 0 : _totalCount) + _totalCount * randomTime + index - _currentIndex;
-        // maxIndex counts highlight steps. With 8 slots, randomTime 3, going from 2 to 5 gives 8 +
-        // 24 + 3 = 35. Landing on the current slot skips the extra lap and gives 24.
+        int maxIndex = _currentIndex + (_currentIndex == index ? 0 : _totalCount) + _totalCount * randomTime + index - _currentIndex;
+        // maxIndex is the last highlight index, _currentIndex plus the steps. With 8 slots,
+        // randomTime 3, going from 2 to 5 gives 2 + 8 + 24 + 3 = 37, which is slot 5. Landing on
+        // the current slot skips the extra lap.
         StartCoroutine(SpinTheWheel(randomTime, maxIndex));
     }
 

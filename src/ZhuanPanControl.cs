@@ -20,17 +20,16 @@ public class ZhuanPanControl : MonoBehaviour
     }
 
     /// <summary>
-    /// _index and _count are stored before the busy check, so a call during a spin changes the
-    /// final sector.
+    /// A call during a spin is refused whole, so the running spin keeps its final sector.
     /// </summary>
     public void StartTurn(int randomTime, int index, int count)
     {
-        _index = index;
-        _count = count;
         if (Spinning)
         {
             return;
         }
+        _index = index;
+        _count = count;
 
         _everyAngle = 360f / count;
         // Negative angle of randomTime full turns plus index sectors. For example, 3 turns, 8

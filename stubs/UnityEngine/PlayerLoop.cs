@@ -9,7 +9,8 @@ namespace UnityEngine
         internal static readonly List<Object> pendingDestroys = new List<Object>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
 
-        // One frame: clocks, Start, Update, coroutines, tweens, physics, then pending destroys.
+        // One frame in Unity's order: clocks, Start, physics with its collision messages, Update,
+        // coroutines, tweens, then pending destroys.
         public static void Tick(float dt)
         {
             Time.Advance(dt);
@@ -21,6 +22,7 @@ namespace UnityEngine
                     Messages.Send(mb, "Start");
                 }
             }
+            Physics.Step(Time.deltaTime);
             foreach (MonoBehaviour mb in LiveBehaviours())
             {
                 if (mb.started && IsLive(mb))
@@ -41,7 +43,6 @@ namespace UnityEngine
             }
             coroutines.RemoveAll(c => c.done);
             DG.Tweening.ShortcutExtensions.Update(Time.deltaTime);
-            Physics.Step(Time.deltaTime);
             while (pendingDestroys.Count > 0)
             {
                 Object[] batch = pendingDestroys.ToArray();

@@ -176,6 +176,7 @@ public class BallGameTests
         scene = Start(12, new BallData(3, -2f, 0.4f, 1f));
         NResponder.Instance.dispatchEvent("restartgame", null);
         Program.Tick(0.2f);
+        Assert.Empty(new GameRecord { RoleId = 1 }.Role.BallDatas);
         Assert.Equal(6, Game3DModelLocator.Instance.level);
         Assert.Equal(6, BallModel.Instance.CurrentNum);
         Assert.Empty(TableBalls(scene));
@@ -226,11 +227,18 @@ public class BallGameTests
         Assert.StartsWith("Table1", scene.Game3D.tableContainer.transform.GetChild(0).name);
         Assert.Equal("BG1", scene.Game3D.BGobiect.GetComponent<Renderer>().sharedMaterial.name);
 
-        // A red buff turns the smallest resting ball into a colour ball carrying it.
+        // The tenth throw's red buff turns the smallest resting ball into a colour ball carrying
+        // it, and the replaced ball is gone before the next physics step.
         Vector3 smallest = TableBalls(scene)[0].transform.position;
-        NResponder.Instance.dispatchEvent("addbuff", new ArrayList { BallBuffType.red });
+        BallModel.Instance.BallNums = 9;
+        Vector3 wait = Camera.main.WorldToScreenPoint(scene.Arrow.transform.position);
+        Input.SetMouse(new Vector3(wait.x, wait.y - 100f, 0f), true);
+        Program.Tick(Program.FrameTime);
+        Input.SetMouse(new Vector3(wait.x, wait.y - 100f, 0f), false);
+        Program.Tick(Program.FrameTime * 2);
         BallControl red = scene.Game3D.ballContainer.GetComponentsInChildren<BallControl>().Single(b => b.buffType == BallBuffType.red);
-        Assert.Equal((BallType.color, smallest), (red.ballType, red.transform.position));
+        Assert.Equal(BallType.color, red.ballType);
+        Assert.True((red.transform.position - smallest).magnitude < 0.1f);
     }
 
     [Fact]
@@ -260,15 +268,19 @@ public class BallGameTests
     public void TheSettledTableIsSavedAndRestoredOnTheNextStart()
     {
         Scene scene = Start();
-        Throw(new Vector3(0.3f, 0f, 1f));
-        Program.Tick(8f);
-        List<BallControl> settled = TableBalls(scene);
-        var saved = new GameRecord { RoleId = 1 }.Role.BallDatas.Select(d => (d.Num, new Vector3(d.X, d.Y, d.Z))).ToList();
-        Assert.Equal(settled.Select(b => b.value), saved.Select(d => d.Num));
-        Assert.All(settled.Zip(saved), p => Assert.True((p.First.transform.position - p.Second.Item2).magnitude < 0.1f));
+        // Start, throw, settle, quit, several times over: each start restores exactly the last table.
+        for (int run = 0; run < 3; run++)
+        {
+            Throw(new Vector3(0.3f, 0f, 1f));
+            Program.Tick(8f);
+            List<BallControl> settled = TableBalls(scene);
+            var saved = new GameRecord { RoleId = 1 }.Role.BallDatas.Select(d => (d.Num, new Vector3(d.X, d.Y, d.Z))).ToList();
+            Assert.Equal(settled.Select(b => b.value), saved.Select(d => d.Num));
+            Assert.All(settled.Zip(saved), p => Assert.True((p.First.transform.position - p.Second.Item2).magnitude < 0.1f));
 
-        scene = Start(keepSave: true);
-        Assert.Equal(saved, TableBalls(scene).Select(b => (b.value, b.transform.position)));
+            scene = Start(keepSave: true);
+            Assert.Equal(saved, TableBalls(scene).Select(b => (b.value, b.transform.position)));
+        }
     }
 
     [Fact]
@@ -311,6 +323,18 @@ public class BallGameTests
         Assert.Equal(5, lit.Last(i => i >= 0));
         Assert.Equal(-1, lit.Last());
         Assert.Equal(5, chosen);
+
+        // The next spin starts on slot 5 and steps on to slot 2 without a jump.
+        lit.Clear();
+        lottery.StartTurn(1, 2);
+        while (lottery.Spinning)
+        {
+            Program.Tick(Program.FrameTime);
+            lit.Add(System.Array.FindIndex(lottery.Selects, s => s.activeSelf));
+        }
+        List<int> shown = lit.Where(i => i >= 0).ToList();
+        Assert.All(shown.Zip(shown.Skip(1)), p => Assert.Contains((p.Second - p.First + 8) % 8, new[] { 0, 1 }));
+        Assert.Equal(2, chosen);
     }
 
     [Fact]
@@ -325,10 +349,11 @@ public class BallGameTests
         Program.Tick(1f);
         Assert.True(wheel.Spinning);
         Assert.Equal(0f, wheel.transform.eulerAngles.z % 45f, 2);
+        // A call during the spin is refused whole.
         wheel.StartTurn(3, 6, 8);
         Program.Tick(2f);
         Assert.False(wheel.Spinning);
-        Assert.Equal(6, chosen);
+        Assert.Equal(2, chosen);
         Assert.Equal(270f, (wheel.transform.eulerAngles.z % 360f + 360f) % 360f, 2);
     }
 }
