@@ -3,6 +3,7 @@ using com.bribevex;
 using com.bribevex.Common;
 using com.bribevex.Context;
 using com.bribevex.Context.Game.Ball;
+using com.bribevex.Context.Game.GuangBo;
 using com.bribevex.Context.Game3D.responder;
 using com.bribevex.Context.UI;
 using strange.extensions.context.impl;
@@ -23,6 +24,9 @@ public class GameEntrance : MonoBehaviour
 
         ManagerMediator.DataManager.Load();
         ManagerMediator.GameRecord.RoleId = 1;   //单机，本地角色
+        // 没有登录界面: 广播队列和广播表在这里准备
+        Singleton<GuangBoModel>.Instance.Init();
+        Singleton<GuangBoModel>.Instance.OnHumanLoginBefore();
 
         ContextUtils.StartContext<UIRoot>(transform, null);
         ContextUtils.StartContext<BallRoot>(transform, null);

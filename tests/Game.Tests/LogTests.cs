@@ -8,13 +8,14 @@ using Xunit;
 public class LogTests
 {
     // A LogManager of its own, writing under a fresh persistent folder; the static Log* calls go
-    // through the shared one and reach this one by Application.logMessageReceived.
+    // through the shared one and reach this one by Application.logMessageReceived. The shared one
+    // is made first, so it never writes into this folder too.
     private static LogManager NewLogManager(out string root)
     {
+        Singleton<LogManager>.Instance.IsShowLog = true;
         root = Path.Combine(Path.GetTempPath(), "ballgame-tests", Path.GetRandomFileName());
         Application.persistentDataPath = Path.Combine(root, "persistent");
         Application.temporaryCachePath = Path.Combine(root, "cache");
-        Singleton<LogManager>.Instance.IsShowLog = true;
         return new LogManager();
     }
 
@@ -53,6 +54,30 @@ public class LogTests
         Assert.Contains("table", File.ReadAllText(Path.Combine(logDir, "Warning.log")));
         Assert.Contains("merged", File.ReadAllText(Path.Combine(logDir, "Log.log")));
         Assert.DoesNotContain("merged", File.ReadAllText(Path.Combine(logDir, "Error.log")));
+    }
+
+    [Fact]
+    public void ARolledOverLogFileKeepsItsLines()
+    {
+        LogManager logManager = NewLogManager(out string root);
+        string line = new string('w', 400 * 1024);
+        Capture(() =>
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                LogManager.LogWarning("roll" + i, line);
+            }
+            LogManager.LogWarning("after");
+        });
+        logManager.OnDestroy();
+
+        // Past 1 MiB the file moves aside as Warning_0.log and new lines start a new Warning.log.
+        string logDir = Path.Combine(root, "persistent", "log");
+        string rolled = File.ReadAllText(Path.Combine(logDir, "Warning_0.log"));
+        Assert.Contains("roll0", rolled);
+        Assert.Contains("roll2", rolled);
+        Assert.Contains("after", File.ReadAllText(Path.Combine(logDir, "Warning.log")));
+        Assert.DoesNotContain("roll2", File.ReadAllText(Path.Combine(logDir, "Warning.log")));
     }
 
     [Fact]

@@ -856,7 +856,7 @@ namespace com.bribevex.Common
                             FileMove(
                                 _logFilePath[(int) type],
                                 Path.ChangeExtension(
-                                    string.Format("{0}_{1}", Path.ChangeExtension(_logFilePath[(int) type], ""),
+                                    string.Format("{0}_{1}", Path.ChangeExtension(_logFilePath[(int) type], null),
                                         _logFileCount[(int) type]++),
                                     "log"
                                 )
