@@ -6,16 +6,19 @@ using com.bribevex;
 using com.bribevex.Context.Game.Ball;
 using com.bribevex.Context.Game3D;
 using com.bribevex.Context.UI;
+using com.bribevex.SDK.UI;
 using UnityEngine;
+using UnityEngine.EventSystems;
 
 /// <summary>
 /// The Unity player's part: loads the scene, runs the player loop at 60 frames a second and feeds it
 /// the host actions read from standard input, one a line:
 ///   press X Y | move X Y | release X Y   mouse at screen pixel (X, Y) (0,0 bottom left), button 0
 ///   wait N                               N seconds of frames
+///   click NAME                           the event system's pointer click on the active UI object of that name
 ///   # ...                                a comment
 ///   android JSON | ios JSON | ios-exit | ios-pause | ios-resume | report   the native SDK layer's calls (SdkActions)
-/// After each action it prints what the scene holds.
+/// After each action it prints what the scene holds; once the game has called Application.Quit the run ends.
 /// </summary>
 public static class Program
 {
@@ -57,6 +60,17 @@ public static class Program
                 case "wait":
                     Tick(float.Parse(rest, CultureInfo.InvariantCulture));
                     break;
+                case "click":
+                    GameObject target = GameObject.Find(rest);
+                    EventTriggerListener listener = target == null ? null : target.GetComponent<EventTriggerListener>();
+                    if (listener == null)
+                    {
+                        Report.WriteLine("nothing to click: " + line);
+                        continue;
+                    }
+                    listener.OnPointerClick(new PointerEventData());
+                    Tick(FrameTime);
+                    break;
                 default:
                     if (!SdkActions.Run(parts[0], rest))
                     {
@@ -67,6 +81,11 @@ public static class Program
                     break;
             }
             Print(scene, line);
+            if (Application.QuitRequested)
+            {
+                Report.WriteLine("the game quit");
+                return;
+            }
         }
     }
 
