@@ -45,6 +45,11 @@ public class ArrowControl : MonoBehaviour
         Singleton<NResponder>.Instance.addEventListener("initguide", initGuideHandler);
     }
 
+    void OnDestroy()
+    {
+        Singleton<NResponder>.Instance.removeEventListener("initguide", initGuideHandler);
+    }
+
     private void initGuideHandler(ArrayList arr)
     {
         // arr[0] is the guide mode. Mode 1 also expects two BallControl entries in arr[1] and

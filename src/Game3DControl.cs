@@ -316,7 +316,8 @@ public class Game3DControl : MonoBehaviour {
         {
             GameObject child = ballContainer.transform.GetChild(i).gameObject;
             BallControl childControl = child.GetComponent<BallControl>();
-            if (childControl.isNewBall)
+            // The bomb itself is removed and paid below.
+            if (childControl.isNewBall || child == bombBall)
             {
                 continue;
             }
@@ -913,6 +914,8 @@ public class Game3DControl : MonoBehaviour {
             // If the wait ball itself was removed, a replacement is made at once.
             if (ballControl.isNewBall)
             {
+                waitBall = null;
+                bombBall = null;
                 createBallhandler(null);
             }
             
@@ -1059,7 +1062,7 @@ public class Game3DControl : MonoBehaviour {
         shadowContainer.transform.parent = this.transform;
         shadowContainer.SetActive(false);//防卡
         //旋转版面 任意角度旋转 已有的球和新的球交换 
-        float t= tableObject.transform.rotation.z ==0 ? 180 : 0;
+        float t= tableObject.transform.rotation.z ==0 ? 180 : -180;
 
         tableObject.transform.DORotate(new Vector3(0,0,t),0.5f, RotateMode.LocalAxisAdd);
         

@@ -10,7 +10,7 @@ using com.bribevex.ChannelSDK;
 
 public class IOSCallBack
 {
-    private string _loginVerifyURL = "http://login.game.example:61821/supertank/"+ "/login";
+    private string _loginVerifyURL = "https://login.game.example:61821/supertank/"+ "login";
 
     const string server = "http://login.game.example:61821/supertank/";
 
@@ -67,11 +67,11 @@ public class IOSCallBack
             request.Method = "GET";
             request.ContentType = "text/html;charset=UTF-8";
 
-            System.IO.Stream resStream = (request.GetResponse() as HttpWebResponse).GetResponseStream();
-            System.IO.StreamReader reader = new System.IO.StreamReader(resStream, System.Text.Encoding.GetEncoding("utf-8"));
-            jsonData = reader.ReadToEnd();
-            reader.Close();
-            resStream.Close();
+            using (HttpWebResponse response = request.GetResponse() as HttpWebResponse)
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(response.GetResponseStream(), System.Text.Encoding.GetEncoding("utf-8")))
+            {
+                jsonData = reader.ReadToEnd();
+            }
             LogManager.LogWarning("sdkloginVerify,jsonData", jsonData.Split(':')[0]);
 
             string[] strChecks = jsonData.Split(':');
@@ -82,11 +82,16 @@ public class IOSCallBack
 				string LoginJson = "{\"result\":true,\"action\":\"login\", \"channelUserId\":\"" + strChecks[2] + "\", \"userId\":\"" + strChecks[3] + "\", \"token\":\"" + strChecks[4] + "\", \"platform\":\"quick\"}";
                 OnSDKCallBack(LoginJson);
             }
+            else
+            {
+                OnSDKCallBack("{\"result\":false,\"action\":\"login\"}");
+            }
         }
         catch (Exception e)
         {
             //请求错误
             LogManager.LogError("login error", e);
+            OnSDKCallBack("{\"result\":false,\"action\":\"login\"}");
         }
     }
 

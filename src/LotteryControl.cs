@@ -85,15 +85,16 @@ public class LotteryControl : MonoBehaviour
         int index = 0;
         bool active = true;
 
-        // Cancels any earlier blink first. Spinning stays true until five 0.2 s toggles finish, so
-        // StartTurn is refused until then. _index indexes Selects directly and must be in range.
+        // Cancels any earlier blink first. Spinning stays true until six 0.2 s toggles finish, the
+        // last one lighting the slot, so StartTurn is refused until then. _index indexes Selects
+        // directly and must be in range.
         TaskQueueManager.StopGroup("SelectActive");
         TaskQueueManager.LoopAction(() =>
         {
             index++;
             active = !active;
             Selects[_index].SetActiveSilent(active);
-            if (index == 5)
+            if (index == 6)
             {
                 Spinning = false;
                 TaskQueueManager.StopGroup("SelectActive");

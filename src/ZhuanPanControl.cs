@@ -52,7 +52,7 @@ public class ZhuanPanControl : MonoBehaviour
             if (Math.Abs((maxAngle - localEulerAngleZ) *
                          AnimationCurve.Evaluate(currentWheelSpeed / time) - localEulerAngleZLast) >= _everyAngle)
             {
-                localEulerAngleZLast = -_currentIndex * _everyAngle;
+                localEulerAngleZLast -= _everyAngle;
                 transform.eulerAngles = new Vector3(0, 0, localEulerAngleZLast);
                 _currentIndex++;
                 if (_currentIndex >= _count)

@@ -12,6 +12,7 @@ public class AutoUIInjectTests
     {
         [AutoUIInject("Title/Text")] public Text Title;
         [AutoUIInject] public Image Icon;
+        [AutoUIInject("Icon")] public Sprite IconSprite;
         [AutoUIInject("Item?", 0, 1)] public Text[] Items;
         [AutoUIInject("Missing")] public Text Missing;
         [AutoUIInject("Button")] public EventTriggerListener Button;
@@ -38,6 +39,7 @@ public class AutoUIInjectTests
         GameObject root = new GameObject("Panel");
         Text title = Child(Child(root, "Title"), "Text").AddComponent<Text>();
         Image icon = Child(root, "Icon").AddComponent<Image>();
+        icon.sprite = new Sprite();
         Text item1 = Child(root, "Item1").AddComponent<Text>();
         Child(root, "Item0");
         GameObject button = Child(root, "Button");
@@ -51,6 +53,7 @@ public class AutoUIInjectTests
 
         Assert.Same(title, panel.Title);
         Assert.Same(icon, panel.Icon);
+        Assert.Same(icon.sprite, panel.IconSprite);
         Assert.Equal(2, panel.Items.Length);
         Assert.Same(item1, panel.Items[1]);
         Assert.NotNull(panel.Items[0]);

@@ -169,6 +169,13 @@ public class BallGameTests
         Assert.Equal(13, Target(scene).value);
         Assert.Equal(new[] { 4 }, TableBalls(scene).Select(b => b.value));
         Assert.NotNull(Game3DModelLocator.Instance.waitBall);
+        // Each level-up flips the table over, the second one back again.
+        Assert.Equal(180f, scene.Game3D.tableObject.transform.eulerAngles.z, 1);
+        NResponder.Instance.dispatchEvent("gamesuccess", new ArrayList { TableBalls(scene)[0].gameObject });
+        Program.Tick(8f);
+        Assert.Equal(14, Game3DModelLocator.Instance.level);
+        float z = scene.Game3D.tableObject.transform.eulerAngles.z;
+        Assert.True(z < 0.1f || z > 359.9f);
     }
 
     [Fact]
@@ -179,6 +186,13 @@ public class BallGameTests
         Program.Tick(Program.FrameTime);
         Assert.Empty(TableBalls(scene));
         Assert.NotNull(Game3DModelLocator.Instance.waitBall);
+
+        // A removed wait ball is replaced at once.
+        GameObject removed = Game3DModelLocator.Instance.waitBall;
+        NResponder.Instance.dispatchEvent("removeball", new ArrayList { removed, removed.transform.position, BallBuffType.empty, BallBuffType.empty });
+        Program.Tick(Program.FrameTime);
+        Assert.True(removed == null);
+        Assert.True(Game3DModelLocator.Instance.waitBall != null);
 
         scene = Start(12, new BallData(3, -2f, 0.4f, 1f));
         NResponder.Instance.dispatchEvent("restartgame", null);
@@ -205,8 +219,11 @@ public class BallGameTests
         scene = Start(12, new BallData(3, 0f, 0.4f, 0f), new BallData(8, 1.6f, 0.7f, 0.5f));
         NResponder.Instance.dispatchEvent("usebombball", null);
         Assert.Equal(BallType.bomb, Game3DModelLocator.Instance.waitBall.GetComponent<BallControl>().ballType);
+        Game3DModelLocator.Instance.waitBall.GetComponent<BallControl>().setBuff(BallBuffType.star);
         Throw(Vector3.forward);
         Program.Tick(0.6f);
+        // The bomb's own star pays once.
+        Assert.Equal(20, ManagerMediator.GameRecord.Role.Gold);
         BallControl big = TableBalls(scene).Single();
         Assert.Equal(8, big.value);
         Assert.True(big.GetComponent<Rigidbody>().velocity.magnitude > 0.1f);
@@ -325,10 +342,9 @@ public class BallGameTests
             Program.Tick(Program.FrameTime);
             lit.Add(System.Array.FindIndex(lottery.Selects, s => s.activeSelf));
         }
-        // One slot a frame round the wheel, then slot 5 blinks and is handed back.
+        // One slot a frame round the wheel, then slot 5 blinks, stays lit and is handed back.
         Assert.Equal(Enumerable.Range(lit[0], 10).Select(i => i % 8), lit.Take(10));
-        Assert.Equal(5, lit.Last(i => i >= 0));
-        Assert.Equal(-1, lit.Last());
+        Assert.Equal(5, lit.Last());
         Assert.Equal(5, chosen);
 
         // The next spin starts on slot 5 and steps on to slot 2 without a jump.
@@ -353,7 +369,15 @@ public class BallGameTests
         int chosen = -1;
         wheel.Init(i => chosen = i);
         wheel.StartTurn(3, 2, 8);
-        Program.Tick(1f);
+        // 26 sectors in all, stepped as the curve goes, not one a frame.
+        int steps = 0;
+        for (int frame = 0; frame < 60; frame++)
+        {
+            float before = wheel.transform.eulerAngles.z;
+            Program.Tick(Program.FrameTime);
+            steps += before == wheel.transform.eulerAngles.z ? 0 : 1;
+        }
+        Assert.InRange(steps, 9, 12);
         Assert.True(wheel.Spinning);
         Assert.Equal(0f, wheel.transform.eulerAngles.z % 45f, 2);
         // A call during the spin is refused whole.

@@ -30,7 +30,7 @@ public class ConfigTests
     }
 
     [Fact]
-    public void UnknownBundleIdLogsAndGivesNull()
+    public void UnknownBundleIdLogsAndGivesTheFallbackEntry()
     {
         AppInfoConfig config = LoadedAppInfo();
         List<string> errors = new List<string>();
@@ -38,13 +38,22 @@ public class ConfigTests
         Application.logMessageReceived += onLog;
         try
         {
-            Assert.Null(config.GetAppByBundleID("com.other.game"));
+            Assert.Equal("1", config.GetAppByBundleID("com.other.game").FValue);
         }
         finally
         {
             Application.logMessageReceived -= onLog;
         }
         Assert.Contains(errors, e => e.Contains("bundleID is not found, com.other.game"));
+
+        // A config that lists other apps only still answers each getter for the running one.
+        config = JsonUtility.FromJson<AppInfoConfig>("{\"_appMap\":[{\"BundleID\":\"com.other.game\",\"RedTime\":\"5\"}]}");
+        config.Init();
+        Assert.Equal(60, config.GetAppRedTime());
+        Assert.Equal("1", config.GetAppFValue());
+        Assert.False(config.GetAppIsTurn() || config.GetAppIsIOSScore());
+        Assert.Equal(0, config.GetAppMaxTiliCount());
+        Assert.Equal("", config.GetAppNextVersions());
     }
 
     [Fact]

@@ -19,7 +19,11 @@ public class GuangBoTests
         Singleton<GuangBoSignalManager>.Instance.CommandSignalManager.GuangBoColumnSignal.AddListener(
             content => sent.Add(new KeyValuePair<float, string>(Time.realtimeSinceStartup, content)));
 
-        Program.Tick(40f);
+        Program.Tick(25f);
+        // The table read again, as at a new login: one item fewer than before.
+        model.Clear();
+        model.OnHumanLoginBefore();
+        Program.Tick(15f);
 
         string free = model.DefaultChannelGuangBoInfos[0].Content;
         Assert.Equal(new[] { free, "C", free }, sent.ConvertAll(pair => pair.Value));

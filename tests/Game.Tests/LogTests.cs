@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Linq;
 using com.bribevex.Common;
 using UnityEngine;
 using Xunit;
@@ -78,6 +79,20 @@ public class LogTests
         Assert.Contains("roll2", rolled);
         Assert.Contains("after", File.ReadAllText(Path.Combine(logDir, "Warning.log")));
         Assert.DoesNotContain("roll2", File.ReadAllText(Path.Combine(logDir, "Warning.log")));
+    }
+
+    [Fact]
+    public void AFailedLogWriteIsReportedOnce()
+    {
+        LogManager logManager = NewLogManager(out string root);
+        // A file where the log folder should be: every write fails.
+        Directory.CreateDirectory(Path.Combine(root, "persistent"));
+        File.WriteAllText(Path.Combine(root, "persistent", "log"), "");
+        string console = Capture(() => LogManager.LogWarning("blocked"));
+        logManager.OnDestroy();
+
+        Assert.Contains("blocked", console);
+        Assert.Single(console.Split("FAULT_[ClientLog]").Skip(1));
     }
 
     [Fact]

@@ -40,5 +40,11 @@ public class RedPointTests
         manager.SetRedPoint(4, false);
         Assert.False(manager.GetShowOrHideRedPointByRedId(2));
         Assert.False(manager.GetShowOrHideRedPointByRedId(1));
+
+        // Clearing a whole subtree also clears the parents it lit.
+        manager.SetRedPoint(3, true);
+        manager.SetAllRedPointFalseFromSelfId(2);
+        Assert.False(manager.GetShowOrHideRedPointByRedId(3));
+        Assert.False(manager.GetShowOrHideRedPointByRedId(1));
     }
 }

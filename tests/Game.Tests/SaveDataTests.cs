@@ -53,5 +53,12 @@ public class SaveDataTests
         Assert.Equal("u1", reloaded.Account.SDKData.userId);
         reloaded.RoleId = 42;
         Assert.Equal(5, reloaded.Role.Level);
+
+        // A new password alone keeps the stored channel and SDK data.
+        new GameRecord().SaveAccoundInfo("player1", "changed");
+        reloaded = new GameRecord();
+        Assert.Equal("changed", reloaded.Account.LastPassword);
+        Assert.Equal("Default", reloaded.Account.LastChannel);
+        Assert.Equal("u1", reloaded.Account.SDKData.userId);
     }
 }

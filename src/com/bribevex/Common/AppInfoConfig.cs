@@ -54,9 +54,7 @@ namespace com.bribevex.Common
 
 
             /// <summary>
-            /// Fills a fallback entry. NextVersions, List, MaxTiLiCount, Turn and IOSScore stay
-            /// null here, so getters that call Trim or ToInt on them would throw for an entry built
-            /// this way.
+            /// Fills the fallback entry given for a bundle ID that the config does not list.
             /// </summary>
             public void initDefaultData()
             {
@@ -74,6 +72,10 @@ namespace com.bribevex.Common
                 ShowRate="3";
                 TiliTime = "120";
                 RedTime = "60";
+                NextVersions = "";
+                MaxTiLiCount = "0";
+                Turn = "0";
+                IOSScore = "0";
             }
         }
 
@@ -109,15 +111,17 @@ namespace com.bribevex.Common
         }
 
         /// <summary>
-        /// Returns null and logs an error for an unknown bundle ID. Most getters below dereference
-        /// the result directly, so an unknown package throws there.
+        /// Logs an error for an unknown bundle ID and returns the fallback entry, so the getters
+        /// below answer for any package.
         /// </summary>
         public AppInfo GetAppByBundleID(string bundleID)
         {
             if (ExistBundleID(bundleID) == false)
             {
                 LogManager.LogError("bundleID is not found, ", bundleID);
-                return null;
+                AppInfo defaultInfo = new AppInfo();
+                defaultInfo.initDefaultData();
+                return defaultInfo;
             }
             return _bundleIDInfoDict[bundleID];
         }
@@ -134,8 +138,8 @@ namespace com.bribevex.Common
         {
             var packageName=NativeCodeGlobalInterface.GetPackageName();
             var dataObj=GetAppByBundleID(packageName.Trim());
-            // The only getters that allow for a missing entry are this one and IsForceUpdate. This
-            // one falls back to the version number of the running build.
+            // GetAppByBundleID answers an unknown package with the fallback entry, whose version
+            // is then used here.
             if (dataObj == null)
             {
                 return Version.GetVersionNum();

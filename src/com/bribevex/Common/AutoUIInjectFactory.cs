@@ -160,10 +160,14 @@ namespace com.bribevex.Common
 
         private object GetAutoInjectObject(Type fieldType,Transform transform, EventTriggerListener.PointerDelegate onClickDelegate)
         {
-            // GameObject and Sprite fields both receive the GameObject itself.
-            if (typeof(GameObject) == fieldType || typeof(Sprite) == fieldType)
+            // A GameObject field receives the GameObject itself, a Sprite field its Image's sprite.
+            if (typeof(GameObject) == fieldType)
             {
                 return transform.gameObject;
+            }
+            else if (typeof(Sprite) == fieldType)
+            {
+                return transform.GetComponent<UnityEngine.UI.Image>().sprite;
             }
             else if (typeof (EventTriggerListener) == fieldType)
             {

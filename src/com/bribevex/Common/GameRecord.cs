@@ -58,7 +58,7 @@ namespace com.bribevex.Common
 		}
 
 		public void SaveAccoundInfo(string account, string password) {                     
-			SaveAccoundInfo (account,password,_account.LastChannel,_account.SDKData);
+			SaveAccoundInfo (account,password,this.Account.LastChannel,this.Account.SDKData);
 		}
 
 		public void SaveAccoundInfo(string account, string password,string channelID,SDKData sDKData) {
@@ -70,6 +70,7 @@ namespace com.bribevex.Common
 			}
 			if (this.System.LastAccount != account) {
 				this.System.LastAccount = account;
+				_account = null;
 				if (_role != null)
 				{
 					LoadRole();	

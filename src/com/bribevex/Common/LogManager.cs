@@ -137,6 +137,7 @@ namespace com.bribevex.Common
         }
 
         private static readonly object s_LogLock = new object();
+        private bool _isReportingLogFailure;
 
         /// <note>
         /// 在Release模式下会打出默认日志
@@ -868,7 +869,15 @@ namespace com.bribevex.Common
             }
             catch (IOException e)
             {
+                // The report of the failure comes back here through Unity's log callback and fails
+                // the same way; that second failure is not reported again.
+                if (_isReportingLogFailure)
+                {
+                    return;
+                }
+                _isReportingLogFailure = true;
                 LogException(e);
+                _isReportingLogFailure = false;
             }
         }
 

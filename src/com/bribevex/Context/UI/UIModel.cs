@@ -199,7 +199,7 @@ namespace com.bribevex.Context.UI
             {
                 if(item==null || null==item.UIView)
                 {
-                    return;
+                    continue;
                 }
                 item.UIView.OnTickSignal.Dispatch(deltaTimeInSecond);
             }
@@ -264,6 +264,7 @@ namespace com.bribevex.Context.UI
             if(resourceLoader == null)
             {
                 LogManager.LogError("Can not load ui ",uiName," of ",uiData.PrefabPath);
+                GameObjectHelper.Destroy(canvasInstance);
                 yield break;
             }
 
@@ -280,6 +281,7 @@ namespace com.bribevex.Context.UI
             if(!resourceLoader.IsSuccess)
             {
                 LogManager.LogError("无法加载预设", uiData.PrefabPath);
+                GameObjectHelper.Destroy(canvasInstance);
                 yield break;
             }
 
@@ -291,6 +293,8 @@ namespace com.bribevex.Context.UI
             if (null == uiView)
             {
                 LogManager.LogError("Can not get uiView of ui ", uiName, " of ", uiData.PrefabPath); 
+                AbstractResourceLoader.Release(ref resourceLoader);
+                GameObjectHelper.Destroy(canvasInstance);
                 yield break;
             }
             uiLoadState.UIView = uiView;
@@ -512,7 +516,8 @@ namespace com.bribevex.Context.UI
         {            
             // The prefab is loaded synchronously here. A component that does not match T is logged
             // and gives null.
-            T view = AutoInjectUI.TouchAutoInjectUI(RInstancePrefabLoader.Load(path, true, parentTransform).InstanceAsset, typeof(T)) as T;
+            GameObject instance = RInstancePrefabLoader.Load(path, true, parentTransform).InstanceAsset;
+            T view = null == instance ? null : AutoInjectUI.TouchAutoInjectUI(instance, typeof(T)) as T;
             if (view == null)
             {
                 LogManager.LogError(typeof(T), " == null  path: ", path);

@@ -77,6 +77,7 @@ namespace com.bribevex.Context.UI
                 {
                     SetAllRedPointFalseFromSelfId(cur.NodeIdList[i]);
                 }
+                SetRedPointFalse(cur.LastId);
             }
         }
 

@@ -443,8 +443,8 @@ namespace com.bribevex.Context.UI
                 if (null != groupList) groupList.Clear();
             }
 
-            // A single new group is checked against the slot range and then stored in slot 0,
-            // after every slot has been cleared.
+            // A single new group is checked against the slot range and then stored in the slot of
+            // its own type, after every slot has been cleared.
             if ( null != newGroup )
             {
                 if (newGroup.UiActorGroupType < 0 || (int)newGroup.UiActorGroupType >= UIActorGroups.Count )
@@ -452,11 +452,11 @@ namespace com.bribevex.Context.UI
                     LogManager.LogError("The ui dynamic effect type is " + newGroup.UiActorGroupType + ", gameObject is " + newGroup.name);
                     return;
                 }
-                if (null == UIActorGroups[0])
+                if (null == UIActorGroups[(int)newGroup.UiActorGroupType])
                 {
-                    UIActorGroups[0] = new UIActorGroupList();
+                    UIActorGroups[(int)newGroup.UiActorGroupType] = new UIActorGroupList();
                 }
-                UIActorGroups[0].UIActorGroups.Add(newGroup);
+                UIActorGroups[(int)newGroup.UiActorGroupType].UIActorGroups.Add(newGroup);
                 return;
             }
             

@@ -153,8 +153,8 @@ namespace com.bribevex.Context.Game.GuangBo
 			         DefaultChannelGuangBoInfos.Count != 0)
 			{
 				// Wraps the round-robin index when it has run past the end, including after the
-				// list shrank to exactly that size.
-				if (DefaultChannelGuangBoInfos.Count == _defaultGuangBoInfoIndex)
+				// list shrank below it.
+				if (DefaultChannelGuangBoInfos.Count <= _defaultGuangBoInfoIndex)
 				{
 					_defaultGuangBoInfoIndex = 0;
 				}
@@ -256,11 +256,12 @@ namespace com.bribevex.Context.Game.GuangBo
 		/// </summary>
 		public void StopGuangBo()
 		{
-			// Pending single-channel items are dropped along with the current item, and the
-			// default rotation restarts from the first entry.
+			// Pending single-channel items and a queued delayed start are dropped along with the
+			// current item, and the default rotation restarts from the first entry.
 			_defaultGuangBoInfoIndex = 0;
 			_currentPlayingGuangBoInfo = null;
 			SingleChannelGuangBoInfos.Clear();
+			ManagerMediator.TaskQueueManager.StopGroup(ToString());
 			Singleton<CountDownTimeManager>.Instance.RemoveFromTimeCalc(ToString());
 			GameObjectHelper.SetActiveSilent(Singleton<UIModel>.Instance.GuangBoColumn, false);
 		}

@@ -41,6 +41,7 @@ namespace com.bribevex.Context.Game3D.manager
             }
             theList = new List<GameObject>();
             theList.Add(obj);
+            obj.transform.parent = null;
             instanceMap.Add(path, theList);
         }
 

@@ -34,6 +34,18 @@ namespace com.bribevex.Context.Game3D.responder
         }
 
         /// <summary>
+        /// Removes the listener only while it is the one registered for the name.
+        /// </summary>
+        public void removeEventListener(string eventName, Action<ArrayList> callback)
+        {
+            init();
+            if (_map.TryGetValue(eventName, out Action<ArrayList> action) && action == callback)
+            {
+                _map.Remove(eventName);
+            }
+        }
+
+        /// <summary>
         /// An event with no listener is ignored.
         /// </summary>
         public void dispatchEvent(string eventName, ArrayList arr)
