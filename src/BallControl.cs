@@ -1,10 +1,15 @@
+using com.bribevex.ChannelSDK;
 using com.bribevex.Common;
+using com.bribevex.Context.Game.Ball;
+using com.bribevex.Context.Game3D;
 using com.bribevex.Context.Game3D.constants;
 using com.bribevex.Context.Game3D.manager;
+using com.bribevex.Context.Game3D.responder;
 using DG.Tweening;
 using System;
 using System.Collections;
 using UnityEngine;
+using static com.bribevex.ManagerMediator;
 
 /// <summary>
 /// Ball that shows a camera-facing number label, merges with an equal ball on contact, and can
@@ -28,20 +33,20 @@ public class BallControl : MonoBehaviour
     public bool haveColid;
 
     //特殊球类型
-    public com.bribevex.Context.Game3D.constants.BallType ballType;
-    public com.bribevex.Context.Game3D.constants.BallBuffType buffType = com.bribevex.Context.Game3D.constants.BallBuffType.empty;
+    public BallType ballType;
+    public BallBuffType buffType = BallBuffType.empty;
     public GameObject buffEffect = null;
     /// <summary>
     /// Returns false when nothing changes: the same buff again, or a new buff while another is
     /// already set. Clearing to empty always succeeds and destroys the effect object.
     /// </summary>
-    public bool setBuff(com.bribevex.Context.Game3D.constants.BallBuffType type)
+    public bool setBuff(BallBuffType type)
     {
         if (buffType == type)
         {
             return false;
         }
-        if (type == com.bribevex.Context.Game3D.constants.BallBuffType.empty)
+        if (type == BallBuffType.empty)
         {
             if (this.buffEffect != null)
             {
@@ -52,15 +57,15 @@ public class BallControl : MonoBehaviour
             return true;
         }
         // A ball holds at most one buff; a different one must be cleared to empty first.
-        if (this.buffType != com.bribevex.Context.Game3D.constants.BallBuffType.empty)
+        if (this.buffType != BallBuffType.empty)
         {
             return false;
         }
         this.buffType = type;
-        if (this.buffType == com.bribevex.Context.Game3D.constants.BallBuffType.red)
+        if (this.buffType == BallBuffType.red)
         {
             this.buffEffect = PrefabPool3DManager.createPrefab(Game3DConfig.prefabEffectRed);
-        }else if(this.buffType == com.bribevex.Context.Game3D.constants.BallBuffType.star)
+        }else if(this.buffType == BallBuffType.star)
         {
             this.buffEffect = PrefabPool3DManager.createPrefab(Game3DConfig.prefabEffectStar);
         }
@@ -131,7 +136,7 @@ public class BallControl : MonoBehaviour
         else if (this.transform.position.y < -2.0F)
         {
             // A ball that has fallen below y -2 is destroyed.
-            UnityEngine.Object.Destroy(this.gameObject);
+            Destroy(this.gameObject);
         }
 
         if (IsDescBall)
@@ -160,17 +165,17 @@ public class BallControl : MonoBehaviour
         if (Math.Abs(collision.relativeVelocity.magnitude) > 2.0f )
         {
 
-            if (System.String.Equals("CubeBreak (1)", collision.gameObject.name) == false &&
-                System.String.Equals("CubeBreak", collision.gameObject.name) == false)
+            if (string.Equals("CubeBreak (1)", collision.gameObject.name) == false &&
+                string.Equals("CubeBreak", collision.gameObject.name) == false)
             {
-                if (System.String.Equals("TableSide", collision.collider.tag))
+                if (string.Equals("TableSide", collision.collider.tag))
                 {
                     
-                    com.bribevex.ManagerMediator.AudioManager.PlayAudio(com.bribevex.Common.AudioId.Collide1);
+                    AudioManager.PlayAudio(AudioId.Collide1);
                 }
                 else
                 {
-                    com.bribevex.ManagerMediator.AudioManager.PlayAudio(com.bribevex.Common.AudioId.Collide);
+                    AudioManager.PlayAudio(AudioId.Collide);
                 }
             }
         }
@@ -192,13 +197,13 @@ public class BallControl : MonoBehaviour
             if (this.ballType == BallType.bomb)
             {
                 // Event data order is this ball, the other ball, then this ball's buff.
-                System.Collections.ArrayList data = new System.Collections.ArrayList();
+                ArrayList data = new ArrayList();
                 data.Add(this.gameObject);
                 data.Add(collision.gameObject);
                 data.Add(this.buffType);
-                com.bribevex.Common.Singleton<com.bribevex.Context.Game3D.responder.NResponder>.Instance.dispatchEvent("playbombball", data);
-                com.bribevex.ManagerMediator.AudioManager.PlayAudio(com.bribevex.Common.AudioId.Boom);
-                com.bribevex.ChannelSDK.AllSDKManager.Vibrate();
+                Singleton<NResponder>.Instance.dispatchEvent("playbombball", data);
+                AudioManager.PlayAudio(AudioId.Boom);
+                AllSDKManager.Vibrate();
                 return;
             }
 
@@ -206,13 +211,13 @@ public class BallControl : MonoBehaviour
             if (targetControl.value == this.value ||
                 this.ballType == BallType.color || targetControl.ballType == BallType.color)
             {
-                System.Collections.ArrayList data = new System.Collections.ArrayList();
+                ArrayList data = new ArrayList();
                 if (this.ballType == BallType.color)
                 {
                     // Score added is value minus one, and only for values above 1.
                     if (targetControl.value > 1)
                     {
-                        com.bribevex.Common.Singleton<com.bribevex.Context.Game.Ball.BallModel>.Instance.SaveScore(targetControl.value-1);
+                        Singleton<BallModel>.Instance.SaveScore(targetControl.value-1);
                     }
                     // The colour ball leaves the other ball's value unchanged, refreshing its
                     // label and scale, and is itself the one removed.
@@ -223,7 +228,7 @@ public class BallControl : MonoBehaviour
                 {
                     if (this.value > 1)
                     {
-                        com.bribevex.Common.Singleton<com.bribevex.Context.Game.Ball.BallModel>.Instance.SaveScore(this.value - 1);
+                        Singleton<BallModel>.Instance.SaveScore(this.value - 1);
                     }
                     // Otherwise this ball goes up by one and the other ball is removed.
                     this.setValue(this.value + 1);
@@ -248,7 +253,7 @@ public class BallControl : MonoBehaviour
                 targetControl.setBuff(BallBuffType.empty);
 
 
-                com.bribevex.ManagerMediator.AudioManager.PlayAudio(com.bribevex.Common.AudioId.Combine);
+                AudioManager.PlayAudio(AudioId.Combine);
                 Rigidbody targetBody = collision.gameObject.GetComponent<Rigidbody>();
                 // Contact with a kinematic ball also makes this ball kinematic and moves it to a
                 // fixed spot.
@@ -261,20 +266,20 @@ public class BallControl : MonoBehaviour
                 {
                     // Reaching the level's value marks success and raises gamesuccess before
                     // removeball is dispatched.
-                    if (this.value == com.bribevex.Common.Singleton<com.bribevex.Context.Game3D.Game3DModelLocator>.Instance.level)
+                    if (this.value == Singleton<Game3DModelLocator>.Instance.level)
                     {
-                        com.bribevex.Common.Singleton<com.bribevex.Context.Game.Ball.BallModel>.Instance.IsSuccess = true;
-                        System.Collections.ArrayList sign = new System.Collections.ArrayList();
+                        Singleton<BallModel>.Instance.IsSuccess = true;
+                        ArrayList sign = new ArrayList();
                         sign.Add(this.gameObject);
-                        com.bribevex.Common.Singleton<com.bribevex.Context.Game3D.responder.NResponder>.Instance.dispatchEvent("gamesuccess", sign);
+                        Singleton<NResponder>.Instance.dispatchEvent("gamesuccess", sign);
                     }
                 }
 
-                com.bribevex.Common.Singleton<com.bribevex.Context.Game3D.responder.NResponder>.Instance.dispatchEvent("removeball", data);
+                Singleton<NResponder>.Instance.dispatchEvent("removeball", data);
                 // Progress only increases while the game has not yet succeeded; the pre-increment
                 // saves the new value.
-                if (!com.bribevex.Common.Singleton<com.bribevex.Context.Game.Ball.BallModel>.Instance.IsSuccess)
-                    com.bribevex.Common.Singleton<com.bribevex.Context.Game.Ball.BallModel>.Instance.SavePrgress(++com.bribevex.Common.Singleton<com.bribevex.Context.Game.Ball.BallModel>.Instance.Progress);
+                if (!Singleton<BallModel>.Instance.IsSuccess)
+                    Singleton<BallModel>.Instance.SavePrgress(++Singleton<BallModel>.Instance.Progress);
             }
         }
     }
@@ -297,11 +302,11 @@ public class BallControl : MonoBehaviour
         this.value = thevalue;
         // Values below numberFrom are raised to numberFrom, which keeps the ballScales index from
         // going negative.
-        if (this.value < Singleton<com.bribevex.Context.Game3D.Game3DModelLocator>.Instance.numberFrom)
+        if (this.value < Singleton<Game3DModelLocator>.Instance.numberFrom)
         {
-            this.value = Singleton<com.bribevex.Context.Game3D.Game3DModelLocator>.Instance.numberFrom;
+            this.value = Singleton<Game3DModelLocator>.Instance.numberFrom;
         }
-        string text = Singleton<com.bribevex.Context.Game3D.Game3DModelLocator>.Instance.getNameByValue(this.value);
+        string text = Singleton<Game3DModelLocator>.Instance.getNameByValue(this.value);
 
 
         // Font size shrinks with label length, and labels of five or more characters keep their
@@ -354,7 +359,7 @@ public class BallControl : MonoBehaviour
         }
         
         // Scales are indexed from numberFrom, so value numberFrom uses ballScales[0].
-        toScale = Game3DConfig.ballScales[this.value - Singleton<com.bribevex.Context.Game3D.Game3DModelLocator>.Instance.numberFrom];
+        toScale = Game3DConfig.ballScales[this.value - Singleton<Game3DModelLocator>.Instance.numberFrom];
         // Colours and textures repeat every 10 values; value 13 shares index 3 with value 3.
         Color tmpBallColor = Game3DConfig.colors[this.value % 10];
 
@@ -364,7 +369,7 @@ public class BallControl : MonoBehaviour
         if(this.isNewBall)
         {
             // Only new balls update the shared newBallColor.
-            Singleton<com.bribevex.Context.Game3D.Game3DModelLocator>.Instance.newBallColor = ballColor;
+            Singleton<Game3DModelLocator>.Instance.newBallColor = ballColor;
         }
 
         if (ModelObj == null)

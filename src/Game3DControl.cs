@@ -103,13 +103,13 @@ public class Game3DControl : MonoBehaviour {
         TaskQueueManager.DelayAction(() =>
         {
             //检查球
-            bool flag = false;
+            bool hasMovingBall = false;
             for (int i = 0; i < ballContainer.transform.childCount; i++)
             {
                 GameObject child = ballContainer.transform.GetChild(i).gameObject;
                 if (child.GetComponent<Rigidbody>().velocity.magnitude > 0.1f)
                 {
-                    flag = true;
+                    hasMovingBall = true;
                     // Marks the table as dirty, so the first pass that finds everything still
                     // saves it once and then stays idle until something moves again.
                     haveSaveTable = false;
@@ -117,7 +117,7 @@ public class Game3DControl : MonoBehaviour {
                 }
 
             }
-            if (!flag && !haveSaveTable )
+            if (!hasMovingBall && !haveSaveTable )
             {
                 SetTableDatas();
                 haveSaveTable = true;
@@ -125,7 +125,7 @@ public class Game3DControl : MonoBehaviour {
                 // Hides the cover once the table settles. The throw in doCastBall shows it again.
                 coverObject.SetActive(false);
             }
-            else if (flag)//有发现运动的球
+            else if (hasMovingBall)//有发现运动的球
             {
                
                 saveFlagCount++;
@@ -331,11 +331,11 @@ public class Game3DControl : MonoBehaviour {
                 {
                     //设置个力 弹回去
                     Rigidbody rigidebody = child.GetComponent<Rigidbody>();
-                    Vector3 normalizeVector= (child.transform.position - bombBall.transform.position);
+                    Vector3 offset= (child.transform.position - bombBall.transform.position);
                    
                     // The force grows with distance, because the offset is not normalised. A ball
                     // twice as far gets twice the push.
-                    rigidebody.AddForce(normalizeVector*350f*2);
+                    rigidebody.AddForce(offset*350f*2);
                     LogManager.LogWarning("蹦走", childControl.value);
                 }
                 else
@@ -537,7 +537,7 @@ public class Game3DControl : MonoBehaviour {
         BallControl ballControl;
         // Counts the table balls that already carry star. New stars go only to normal balls with
         // no buff, until the total reaches count.
-        int address = 0;
+        int buffBallCount = 0;
         for (int i = 0; i < ballContainer.transform.childCount; i++)
         {
             GameObject child = ballContainer.transform.GetChild(i).gameObject;
@@ -547,12 +547,12 @@ public class Game3DControl : MonoBehaviour {
                 continue;
             }
 
-            if ((int)ballControl.buffType == (int)BallBuffType.star)
+            if (ballControl.buffType == BallBuffType.star)
             {
-                address++;
+                buffBallCount++;
             }
         }
-        if (address >= count)
+        if (buffBallCount >= count)
         {
             return;
         }
@@ -565,18 +565,18 @@ public class Game3DControl : MonoBehaviour {
             {
                 continue;
             }
-            if ((int)ballControl.buffType != (int)BallBuffType.empty)
+            if (ballControl.buffType != BallBuffType.empty)
             {
                 continue;
             }
-            if ((int)ballControl.ballType != (int)BallType.normal )
+            if (ballControl.ballType != BallType.normal )
             {
                 continue;
             }
             ballControl.setBuff(BallBuffType.star);
 
-            address++;
-            if (address >= count)
+            buffBallCount++;
+            if (buffBallCount >= count)
             {
                 break;
             }
@@ -596,7 +596,7 @@ public class Game3DControl : MonoBehaviour {
         // This stamp is a separate field from the LastGetRedPacketTime checked above.
         BallModel.Instance.LastGetRedPacketBallTime = SystemTimeManager.ServerTime;
         BallControl ballControl;
-        int address = 0;
+        int buffBallCount = 0;
         for(int i = 0; i < ballContainer.transform.childCount; i++)
         {
             GameObject child = ballContainer.transform.GetChild(i).gameObject;
@@ -610,15 +610,15 @@ public class Game3DControl : MonoBehaviour {
             // together with the balls that already carry red.
             if(ballControl.buffType == BallBuffType.red)
             {
-                address++;
+                buffBallCount++;
             }
             else if(ballControl.ballType == BallType.color)
             {
                 ballControl.setBuff(BallBuffType.red);
-                address++;
+                buffBallCount++;
             }
         }
-        if(address >= count)
+        if(buffBallCount >= count)
         {
             return;
         }
@@ -650,11 +650,11 @@ public class Game3DControl : MonoBehaviour {
             {
                 continue;
             }
-            if ((int)ballControl.buffType != (int)BallBuffType.empty)
+            if (ballControl.buffType != BallBuffType.empty)
             {
                 continue;
             }
-            if ((int)ballControl.ballType != (int)BallType.normal )
+            if (ballControl.ballType != BallType.normal )
             {
                 continue;
             }
@@ -683,15 +683,15 @@ public class Game3DControl : MonoBehaviour {
             bool IsKinema = toRandomBall.gameObject.GetComponent<Rigidbody>().isKinematic;
             deleteBall(toRandomBall.gameObject);
             toRandomBall = null;
-            GameObject newBomb = PrefabPool3DManager.createPrefab(Game3DConfig.prefabRandomBallPath);
-            newBomb.GetComponent<Rigidbody>().isKinematic = IsKinema;
-            if (newBomb != null)
+            GameObject newColorBall = PrefabPool3DManager.createPrefab(Game3DConfig.prefabRandomBallPath);
+            newColorBall.GetComponent<Rigidbody>().isKinematic = IsKinema;
+            if (newColorBall != null)
             {
-                BallControl newBallControl = newBomb.AddComponent<BallControl>();
-                newBomb.transform.parent = ballContainer.transform;
-                newBomb.transform.position = oldPos;
-				newBomb.GetComponent<BallControl>().setShadowObj(PrefabPool3DManager.createPrefab(Game3DConfig.prefabShadowPath));
-				newBomb.GetComponent<BallControl>().shadowObj.transform.parent = shadowContainer.transform;
+                BallControl newBallControl = newColorBall.AddComponent<BallControl>();
+                newColorBall.transform.parent = ballContainer.transform;
+                newColorBall.transform.position = oldPos;
+				newColorBall.GetComponent<BallControl>().setShadowObj(PrefabPool3DManager.createPrefab(Game3DConfig.prefabShadowPath));
+				newColorBall.GetComponent<BallControl>().shadowObj.transform.parent = shadowContainer.transform;
                 newBallControl.isNewBall = false;
                 newBallControl.setBuff(BallBuffType.red);
                 newBallControl.ballType = BallType.color;
@@ -800,12 +800,12 @@ public class Game3DControl : MonoBehaviour {
         BallModel.Instance.BallDatas.Clear();
         
         for(int i=0;i<ballContainer.transform.childCount;i++){
-            GameObject childMovie = ballContainer.transform.GetChild(i).gameObject;
-            BallControl ballControl = childMovie.GetComponent<BallControl>();
+            GameObject child = ballContainer.transform.GetChild(i).gameObject;
+            BallControl ballControl = child.GetComponent<BallControl>();
 			if (ballControl.isNewBall) {
 				continue;
 			}
-            Rigidbody rr = childMovie.GetComponent<Rigidbody>();
+            Rigidbody rr = child.GetComponent<Rigidbody>();
             if (rr.isKinematic)
             {
                 // The save also takes every table ball out of kinematic mode, which ends any
@@ -813,7 +813,7 @@ public class Game3DControl : MonoBehaviour {
                 rr.isKinematic = false;
             }
             
-            BallModel.Instance.BallDatas.Add(new BallData(ballControl.value, childMovie.transform.position.x, childMovie.transform.position.y, childMovie.transform.position.z));
+            BallModel.Instance.BallDatas.Add(new BallData(ballControl.value, child.transform.position.x, child.transform.position.y, child.transform.position.z));
         }
         BallModel.Instance.SaveBallData();
     }
@@ -1131,7 +1131,7 @@ public class Game3DControl : MonoBehaviour {
         
 		for (int i = 0; i < ballContainer.transform.childCount; i++) {
 			BallControl control = ballContainer.transform.GetChild(i).gameObject.GetComponent<BallControl>();
-            if ((int)control.ballType != (int)BallType.normal)
+            if (control.ballType != BallType.normal)
             {
                 continue;
             }
