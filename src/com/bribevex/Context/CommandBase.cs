@@ -16,8 +16,8 @@ namespace com.bribevex.Context
         [Inject]
         public CommonManager CommonManager { get; set; }
         /// <summary>
-        /// Shortcut to the data manager held by the injected CommonManager, so it is null until
-        /// injection has run.
+        /// Shortcut to the data manager held by the injected CommonManager, so it needs injection to
+        /// have run.
         /// </summary>
         protected DataManager DataManager
         {

@@ -12,7 +12,7 @@ namespace com.bribevex.Context
         public static TRoot Instance { get { return s_Instance; } }
 
         /// <summary>
-        /// Instance and CrossContext stay null until a subclass assigns s_Instance.
+        /// Instance stays null until a subclass assigns s_Instance, and CrossContext needs it set.
         /// </summary>
         public TContext CrossContext { get { return s_Instance.Context as TContext; } }
     }

@@ -33,16 +33,16 @@ namespace com.bribevex.Context
 
             // Each array element becomes its own entry that passes its index, so one Action<int>
             // serves a whole group of buttons.
-            foreach (var viewIndex in ArrayViewEventTriggerActions)
+            foreach (var arrayAction in ArrayViewEventTriggerActions)
             {
-                for (int i = 0, icount = viewIndex.Key.Length; i < icount; ++i)
+                for (int i = 0, icount = arrayAction.Key.Length; i < icount; ++i)
                 {
                     // The loop variables are copied into locals so every closure keeps its own
                     // index and not the last one.
-                    var lDic = viewIndex;
+                    var lDic = arrayAction;
                     var li = i;
                     // Add throws if a listener already has an entry, single or from another array.
-                    ViewEventTriggerActions.Add(viewIndex.Key[i], () =>
+                    ViewEventTriggerActions.Add(arrayAction.Key[i], () =>
                     {
                         lDic.Value(li);
                     });

@@ -72,7 +72,6 @@ namespace com.bribevex.Context.Game3D
         /// </summary>
         public void resetBallSkin(int ballskinid, bool isinit = false)
         {
-            int select_ball = BallModel.Instance.SelectBall;
             if (ballskinid < 0 || ballskinid >= Game3DConfig.ballSkins.Length)
             {
                 ballskinid = 0;
@@ -113,11 +112,11 @@ namespace com.bribevex.Context.Game3D
                 return;
             }
 
-            foreach (TableModelVO mm in Game3DConfig.tableModels)
+            foreach (TableModelVO tableModel in Game3DConfig.tableModels)
             {
-                if (mm.ID == tableid)
+                if (tableModel.ID == tableid)
                 {
-                    currentTableModel = mm;
+                    currentTableModel = tableModel;
                     break;
                 }
             }
@@ -140,9 +139,9 @@ namespace com.bribevex.Context.Game3D
             // is always used here, not theUnitArr.
             while (thepow >= Singleton<Game3DModelLocator>.Instance.unitList.Count)
             {
-                foreach (string value2 in Game3DConfig.loopListBase)
+                foreach (string loopUnit in Game3DConfig.loopListBase)
                 {
-                    Singleton<Game3DModelLocator>.Instance.unitList.Add(value2);
+                    Singleton<Game3DModelLocator>.Instance.unitList.Add(loopUnit);
                 }
             }
             string theUnit = Singleton<Game3DModelLocator>.Instance.unitList[thepow];

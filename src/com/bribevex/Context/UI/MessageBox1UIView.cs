@@ -37,7 +37,6 @@ namespace com.bribevex.Context.UI
             ConfirmText.text = openParam.ConfirmString;
             CancelText.text = openParam.CancelString;
             // The lambdas capture openParam, so the actions passed in are the ones run on click.
-            // Both actions must be non-null.
             Confirm.OnClickDelegate = (go, data) => { openParam.ConfirmAction(); };
             Cancel.OnClickDelegate = (go, data) => { openParam.CancelAction(); };
         }

@@ -34,8 +34,7 @@ namespace com.bribevex.Context.UI
             Content.text = openParam.ContentString1;
             ConfirmText.text = openParam.ConfirmString;
             CancelText.text = openParam.CancelString;
-            // Each click invokes the captured action; a null ConfirmAction or CancelAction would
-            // throw.
+            // Each click invokes the captured action.
             Confirm.OnClickDelegate = (go, data) => { openParam.ConfirmAction(); };
             Cancel.OnClickDelegate = (go, data) => { openParam.CancelAction(); };
         }

@@ -14,8 +14,7 @@ namespace com.bribevex.Context.UI
         public override void OnRegister()
         {
             View.OnClickSignal.AddListener(OnClick);
-            // Must be assigned before base.OnRegister, which presumably binds these button
-            // actions.
+            // OnClick runs the action mapped here to the clicked button.
             ViewEventTriggerActions = new Dictionary<SDK.UI.EventTriggerListener, System.Action>
             {
                 {

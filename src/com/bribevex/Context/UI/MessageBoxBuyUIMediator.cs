@@ -14,8 +14,7 @@ namespace com.bribevex.Context.UI
         public override void OnRegister()
         {
             View.OnClickSignal.AddListener(OnClick);
-            // Set before base.OnRegister so the Quit mapping is in place when registration uses
-            // it.
+            // OnClick runs the action mapped here to the clicked button.
             ViewEventTriggerActions = new Dictionary<SDK.UI.EventTriggerListener, System.Action>()
             {
                 {View.Quit, () => { UISignalManager.CloseUISignal.Dispatch(View.UIName); }},

@@ -10,8 +10,8 @@ namespace com.bribevex.Context.UI
         }
 
         /// <summary>
-        /// Signals bound here run their command on each dispatch. Signals left unbound, such as
-        /// ShowUI3DActor before it is bound below, only reach listeners added directly.
+        /// Signals bound here run their command on each dispatch. Signals left unbound only reach
+        /// listeners added directly.
         /// </summary>
         protected override void MapBindings()
         {

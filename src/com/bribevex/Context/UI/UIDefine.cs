@@ -19,7 +19,7 @@ namespace com.bribevex.Context.UI
         /// The GameObject half of every pair starts as null. Each view type should appear once,
         /// because the reverse map keeps only the first name for a type.
         /// </summary>
-        public readonly static System.Collections.Generic.IDictionary<Name, System.Collections.Generic.KeyValuePair<Type, GameObject>> NameDefineDict = new System.Collections.Generic.Dictionary<Name, System.Collections.Generic.KeyValuePair<Type, GameObject>>()
+        public readonly static IDictionary<Name, KeyValuePair<Type, GameObject>> NameDefineDict = new Dictionary<Name, KeyValuePair<Type, GameObject>>()
         {
 
             { Name.AntiAddiction, new KeyValuePair<Type, GameObject>(typeof(AntiAddictionUIView),null)},
@@ -55,12 +55,12 @@ namespace com.bribevex.Context.UI
             { Name.ServerGift, new KeyValuePair<Type, GameObject>(typeof(ServerGiftUIView),null)},
             { Name.MoneyMain, new KeyValuePair<Type, GameObject>(typeof(MoneyMainUIView),null)},
         };
-        private static System.Collections.Generic.IDictionary<Type, Name> _typeNameDict;
+        private static IDictionary<Type, Name> _typeNameDict;
         /// <summary>
         /// Built lazily on first read from NameDefineDict and then reused, so later changes to
         /// NameDefineDict are not seen. The first build is not guarded against concurrent callers.
         /// </summary>
-        public static System.Collections.Generic.IDictionary<Type, Name> TypeNameDict
+        public static IDictionary<Type, Name> TypeNameDict
         {
             get
             {
@@ -68,7 +68,7 @@ namespace com.bribevex.Context.UI
                 {
                     return _typeNameDict;
                 }
-                _typeNameDict = new System.Collections.Generic.Dictionary<Type, Name>();
+                _typeNameDict = new Dictionary<Type, Name>();
                 foreach (var pair in NameDefineDict)
                 {
                     // A view class mapped from two names is logged and skipped; the name seen

@@ -78,7 +78,7 @@ namespace com.bribevex.Context.UI
        
         public bool IsShowWaitServerResponse
         {
-            get { return null != WaitServerResponse && WaitServerResponse.activeInHierarchy; ; }
+            get { return null != WaitServerResponse && WaitServerResponse.activeInHierarchy; }
             set 
             {
                 if (null == WaitServerResponse) return;
@@ -308,10 +308,10 @@ namespace com.bribevex.Context.UI
 
 
             // 刘海屏检测
-            Transform td = uiView.RectTransform.transform.Find("Quit");
+            Transform quitTransform = uiView.RectTransform.transform.Find("Quit");
             // Notch padding is applied when the screen has no "Quit" child, or when that child has
             // a Button.
-            if (td == null || td.GetComponent<Button>() != null)
+            if (quitTransform == null || quitTransform.GetComponent<Button>() != null)
             {   
                 // Rects with both anchors at the centre are left alone, since offsets would move
                 // them rather than inset them. In landscape a value of 40 gives offsetMin.x = 40
@@ -485,20 +485,20 @@ namespace com.bribevex.Context.UI
             // The count is taken before the loop so that the Clear below runs only when there was
             // something queued. The loop removes entries from CachedUIViewDict, not from the set
             // it iterates, so enumeration stays valid.
-            int temp = NextCheckDestroyedCachedUIViews.Count;
+            int queuedCount = NextCheckDestroyedCachedUIViews.Count;
             foreach (var uiName in NextCheckDestroyedCachedUIViews)
             {
-                CachedUIView CachedUIView;
-                if (CachedUIViewDict.TryGetValue(uiName, out CachedUIView))
+                CachedUIView cachedUIView;
+                if (CachedUIViewDict.TryGetValue(uiName, out cachedUIView))
                 {
-                    if(null != CachedUIView.UILoadState)
+                    if(null != cachedUIView.UILoadState)
                     {
-                        CachedUIView.UILoadState.DoDispose();
+                        cachedUIView.UILoadState.DoDispose();
                     }
                     CachedUIViewDict.Remove(uiName);
                 }
             }
-            if(temp <= 0)
+            if(queuedCount <= 0)
             {
                 return;
             }

@@ -48,7 +48,7 @@ namespace com.bribevex.Context.UI
                 {
                     // The walk starts at the parent because this node's own flag has already been
                     // set to false above.
-                    SetRedPointFalse(cur.LastId);   
+                    RefreshRedPointUpward(cur.LastId);   
                 }
             }
             else
@@ -77,7 +77,7 @@ namespace com.bribevex.Context.UI
                 {
                     SetAllRedPointFalseFromSelfId(cur.NodeIdList[i]);
                 }
-                SetRedPointFalse(cur.LastId);
+                RefreshRedPointUpward(cur.LastId);
             }
         }
 
@@ -153,7 +153,7 @@ namespace com.bribevex.Context.UI
         /// <summary>
         /// 向上刷新节点状态
         /// </summary>
-        private void SetRedPointFalse(int selfId)
+        private void RefreshRedPointUpward(int selfId)
         {
             RedPointsDictionary.TryGetValue(selfId, out RedPoint cur);
             if (cur != null)
@@ -163,7 +163,7 @@ namespace com.bribevex.Context.UI
                 cur.IsShow = GetRedPointStateById(cur.SelfId);
                 if (cur.LastId > 0)
                 {
-                    SetRedPointFalse(cur.LastId);
+                    RefreshRedPointUpward(cur.LastId);
                 }
             }
         }

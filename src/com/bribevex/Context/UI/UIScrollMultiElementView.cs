@@ -177,7 +177,7 @@ namespace com.bribevex.Context.UI
 
             UIToggleWrapContent.Init(isSingleToggle, OnSetElementToggle, defaultSingleSelectedIndex,
                 singleIsCanAllNoSelect);
-            // isNeedDestroyWhenDespawn is passed on as the content's isReinit flag.
+            // isNeedDestroyWhenDespawn is passed on as the content's isNeedDestroyWhenDespawn flag.
             InitUIWrapContent(null, isNeedDestroyWhenDespawn);
             if (null != _onSelectedChanged)
             {

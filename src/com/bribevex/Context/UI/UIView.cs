@@ -23,7 +23,7 @@ namespace com.bribevex.Context.UI
         public readonly TickSignal OnTickSignal = new TickSignal();
         
         //挂在Canvas下但不在UIView节点下的动态资源的Loader
-        private com.bribevex.SDK.RInstancePrefabLoader _currencyTiaoLoader;
+        private RInstancePrefabLoader _currencyTiaoLoader;
 
         private RectTransform _rectTransform;
 
@@ -190,7 +190,7 @@ namespace com.bribevex.Context.UI
 
             // Views cached until the next period are also listed, at most once, for the next
             // destroy check.
-            if ((int)UIData.CacheType == (int)SDK.CachedType.NextPeriod
+            if ((int)UIData.CacheType == SDK.CachedType.NextPeriod
                 && !Singleton<UIModel>.Instance.NextCheckDestroyedCachedUIViews.Contains(UIName))
                 Singleton<UIModel>.Instance.NextCheckDestroyedCachedUIViews.Add(UIName);
         }
@@ -339,7 +339,7 @@ namespace com.bribevex.Context.UI
 
             // Each show adds 30 seconds to the cache lifetime, so screens that are opened often
             // stay cached longer before being destroyed.
-            UIData.ExtraCacheTime += 30;
+            UIData.ExtraCacheTime += UIConfig.UIData.ExtraCacheTimePerOpen;
 
             Singleton<UIModel>.Instance.OpenUIStartTime = -1;
             Singleton<UIModel>.Instance.IsShowWaitServerResponse = false;
@@ -503,15 +503,15 @@ namespace com.bribevex.Context.UI
                 return;
             }
 
-            foreach (var TweenGroup in UIActorGroups[(int)uiActorGroupType].UIActorGroups)
+            foreach (var tweenGroup in UIActorGroups[(int)uiActorGroupType].UIActorGroups)
             {
                 // Disabled groups are skipped both when playing and when stopping.
-                if (null == TweenGroup || !TweenGroup.enabled)
+                if (null == tweenGroup || !tweenGroup.enabled)
                 {
                     continue;
                 }
 
-                TweenGroup.Play(isReverse);
+                tweenGroup.Play(isReverse);
             }
         }
 
@@ -523,14 +523,14 @@ namespace com.bribevex.Context.UI
                 return;
             }
 
-            foreach (var TweenGroup in UIActorGroups[(int)uiActorGroupType].UIActorGroups)
+            foreach (var tweenGroup in UIActorGroups[(int)uiActorGroupType].UIActorGroups)
             {
-                if (null == TweenGroup || !TweenGroup.enabled)
+                if (null == tweenGroup || !tweenGroup.enabled)
                 {
                     continue;
                 }
 
-                TweenGroup.StopPlay();
+                tweenGroup.StopPlay();
             }
         }
 
@@ -545,14 +545,14 @@ namespace com.bribevex.Context.UI
             float result = 0f;
             // The result is the longest group time, because the groups play at the same time.
             // Disabled groups are counted here too.
-            foreach (var TweenGroup in UIActorGroups[(int)uiActorGroupType].UIActorGroups)
+            foreach (var tweenGroup in UIActorGroups[(int)uiActorGroupType].UIActorGroups)
             {
-                if (null == TweenGroup)
+                if (null == tweenGroup)
                 {
                     continue;
                 }
 
-                result = Math.Max(result, TweenGroup.TimeInSeconds);
+                result = Math.Max(result, tweenGroup.TimeInSeconds);
             }
             return result;
         }
@@ -569,10 +569,10 @@ namespace com.bribevex.Context.UI
         public void InitUIActor()
         {
             // With no RawImage the 3D display is skipped without any message.
-            var riu = GetActorShow();
-            if (null == riu)return;
-            riu.gameObject.SetActiveSilent(true);
-            riu.texture = UI3DRenderTexture;
+            var rawImage = GetActorShow();
+            if (null == rawImage)return;
+            rawImage.gameObject.SetActiveSilent(true);
+            rawImage.texture = UI3DRenderTexture;
         }
         //销毁2D UI的3D角色模型显示
         public void HideActor()
@@ -584,10 +584,10 @@ namespace com.bribevex.Context.UI
                 ManagerMediator.ActorObjectManager.DestroyObjectImmediately(ActorController);
                 ActorController = null;
             }
-            var riu = GetActorShow();
-            if (null == riu)return;
-            riu.texture = null;
-            riu.gameObject.SetActiveSilent(false);
+            var rawImage = GetActorShow();
+            if (null == rawImage)return;
+            rawImage.texture = null;
+            rawImage.gameObject.SetActiveSilent(false);
             // 移除相机
             Singleton<UIModel>.Instance.RemoveUI3DActorCamera(UIName);
         }

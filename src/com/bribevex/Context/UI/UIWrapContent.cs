@@ -90,7 +90,7 @@ namespace com.bribevex.Context.UI
             yield return UIWrapContent.WaitForSetUpdateRectElementAsync();
         }
 
-        public virtual void OnDestroyElement(GameObject go, int elementIndex)
+        public virtual void OnDestroyElement(GameObject go, int dataIndex)
         {
             
         }

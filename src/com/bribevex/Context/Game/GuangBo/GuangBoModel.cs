@@ -164,7 +164,7 @@ namespace com.bribevex.Context.Game.GuangBo
 				// While the login flag hides client-controlled items, those are skipped. The
 				// counter caps the walk at one full lap, so a list made only of such items ends
 				// the search with nothing playing.
-				while (!com.bribevex.Common.Singleton<LoginModel>.Instance.IsGuangBoShow &&
+				while (!Singleton<LoginModel>.Instance.IsGuangBoShow &&
 				       (_currentPlayingGuangBoInfo.IsClientGuangBo && _currentPlayingGuangBoInfo.IsCanControl))
 				{
 					if (++skippedCount > DefaultChannelGuangBoInfos.Count)

@@ -74,13 +74,13 @@ namespace com.bribevex.Context.Game3D.manager
             {
                 if (prefabMap.TryGetValue(path, out go))
                 {
-                    return GameObject.Instantiate(go) as GameObject;
+                    return GameObject.Instantiate(go);
                 }
                 return null;
             }
             go = Resources.Load(path, typeof(GameObject)) as GameObject;
             prefabMap.Add(path, go);
-            return GameObject.Instantiate(go) as GameObject;
+            return GameObject.Instantiate(go);
         }
     }
 }
