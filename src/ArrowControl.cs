@@ -60,16 +60,16 @@ public class ArrowControl : MonoBehaviour
             BallControl ball1 = arr[1] as BallControl;
             BallControl ball2 = arr[2] as BallControl;
 
-            // dz holds the x difference and dx the z difference, so the angle below aims the arrow
-            // along the line through both balls. Equal z values give ±90°.
-            float dz = ball1.gameObject.transform.position.x - ball2.gameObject.transform.position.x;
-            float dx = ball1.gameObject.transform.position.z - ball2.gameObject.transform.position.z;
+            // The angle below aims the arrow along the line through both balls. Equal z values give
+            // ±90°.
+            float deltaX = ball1.gameObject.transform.position.x - ball2.gameObject.transform.position.x;
+            float deltaZ = ball1.gameObject.transform.position.z - ball2.gameObject.transform.position.z;
             float z = (ball1.gameObject.transform.position.z + ball2.gameObject.transform.position.z) / 2;
 
             handObj.transform.position = new Vector3(0.19f,1.32f, z);
             fingerObj.transform.localScale = new Vector3(1f, 1f,1f);
 
-            float angel = Mathf.Atan(dz / dx) * 180f / 3.1415926f;
+            float angel = Mathf.Atan(deltaX / deltaZ) * 180f / 3.1415926f;
             transform.rotation = Quaternion.Euler(0, angel, 0);
         }
         else
@@ -211,7 +211,7 @@ public class ArrowControl : MonoBehaviour
             float dy = nowMousePos.y - screenBallPos.y;
 
             // Atan gives the same angle for opposite offsets, so dragging below the ball aims away
-            // from the pointer. The ±80° clamp also covers dy = 0, where the ratio is infinite.
+            // from the pointer. The ±80° clamp also covers dy = 0 with dx not 0, where the ratio is infinite.
             float angel = Mathf.Atan(dx / dy) * 180f / 3.1415926f;
             if (angel < -80)
             {
@@ -230,9 +230,8 @@ public class ArrowControl : MonoBehaviour
     {
         for (int i = 0; i < arrowObject.transform.childCount; i++)
         {
-            GameObject tt = arrowObject.transform.GetChild(i).gameObject;
-            Color col = Singleton<Game3DModelLocator>.Instance.newBallColor;
-            tt.GetComponent<Renderer>().material.color = col;
+            GameObject dot = arrowObject.transform.GetChild(i).gameObject;
+            dot.GetComponent<Renderer>().material.color = Singleton<Game3DModelLocator>.Instance.newBallColor;
         }
 
 
@@ -253,9 +252,9 @@ public class ArrowControl : MonoBehaviour
         {
 
 
-            // miny ends as the lowest z of a blocked dot. A value of 10 means none were blocked,
+            // minZ ends as the lowest z of a blocked dot. A value of 10 means none were blocked,
             // so every dot shows, since z stays below 9.
-            float miny = 10;
+            float minZ = 10;
             for (int i = 0; i < arrowObject.transform.childCount; i++)
             {
                 GameObject sphere = arrowObject.transform.GetChild(i).gameObject;
@@ -269,9 +268,9 @@ public class ArrowControl : MonoBehaviour
                 if (isOutOfArea(sphere))
                 {
 
-                    if (miny > z)
+                    if (minZ > z)
                     {
-                        miny = z;
+                        minZ = z;
                     }
 
                 }
@@ -283,7 +282,7 @@ public class ArrowControl : MonoBehaviour
                 GameObject sphere = arrowObject.transform.GetChild(i).gameObject;
                 // Dots past the first blocked one are hidden, so the dotted line stops at a wall
                 // or ball.
-                if (sphere.transform.localPosition.z > miny)
+                if (sphere.transform.localPosition.z > minZ)
                 {
                     //取消显示
                     sphere.transform.localScale = new Vector3(0, 0, 0);
@@ -314,16 +313,16 @@ public class ArrowControl : MonoBehaviour
 
         for (int i = 0; i < ballContainer.transform.childCount; i++)
         {
-            GameObject wallBall = ballContainer.transform.GetChild(i).gameObject;
+            GameObject ball = ballContainer.transform.GetChild(i).gameObject;
             // New balls are ignored. Others block within 0.8 of their x scale, compared squared,
             // so scale 1 gives 0.64.
-            if (wallBall.GetComponent<BallControl>().isNewBall == false)
+            if (ball.GetComponent<BallControl>().isNewBall == false)
             {
-                float rr = wallBall.transform.localScale.x * 0.8f;
-                float r = rr * rr;
-                Vector3 ballPos = wallBall.transform.position;
+                float radius = ball.transform.localScale.x * 0.8f;
+                float radiusSquared = radius * radius;
+                Vector3 ballPos = ball.transform.position;
 
-                if ((objPos.x - ballPos.x) * (objPos.x - ballPos.x) + (objPos.y - ballPos.y) * (objPos.y - ballPos.y) + (objPos.z - ballPos.z) * (objPos.z - ballPos.z) < r)
+                if ((objPos.x - ballPos.x) * (objPos.x - ballPos.x) + (objPos.y - ballPos.y) * (objPos.y - ballPos.y) + (objPos.z - ballPos.z) * (objPos.z - ballPos.z) < radiusSquared)
                 {
                     return true;
                 }
@@ -340,17 +339,17 @@ public class ArrowControl : MonoBehaviour
 
     bool IsClickUI()
     {
-        bool t_return = false;
+        bool overUI = false;
         if (Input.touchCount > 0)
         {
             if (Input.GetTouch(0).phase == TouchPhase.Began)
             {
                 if (UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject(Input.GetTouch(0).fingerId))
                 {
-                    t_return = true;
+                    overUI = true;
                 }
             }
         }
-        return t_return;
+        return overUI;
     }
 }

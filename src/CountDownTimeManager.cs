@@ -45,13 +45,13 @@ public class CountDownTimeManager : Singleton<CountDownTimeManager>
              if (!ContainsKey(key))
                  return null;
 
-             for (int i = 0; i < CountDownTimeManager.TimeCalc.TimeCalcList.Count; i++)
+             for (int i = 0; i < TimeCalc.TimeCalcList.Count; i++)
              {
-                 TimeCalc item = CountDownTimeManager.TimeCalc.TimeCalcList[i];
+                 TimeCalc item = TimeCalc.TimeCalcList[i];
                  if (item.key == key)
                      return item;
              }
-             return CountDownTimeManager.TimeCalc.TimeCalcList[0];
+             return TimeCalc.TimeCalcList[0];
          }
 
 
@@ -65,36 +65,36 @@ public class CountDownTimeManager : Singleton<CountDownTimeManager>
     private float _timeCalcLastTime;
     private void StopCalc(string key)
     {
-        if (!CountDownTimeManager.TimeCalc.ContainsKey(key)) return;
-        CountDownTimeManager.TimeCalc.GetTimeCalc(key).IsOverTime = true;
-        CountDownTimeManager.TimeCalc.GetTimeCalc(key).StartTime = -1;
+        if (!TimeCalc.ContainsKey(key)) return;
+        TimeCalc.GetTimeCalc(key).IsOverTime = true;
+        TimeCalc.GetTimeCalc(key).StartTime = -1;
     }
     public float GetCalcTime(string key)
     {
-        if (!CountDownTimeManager.TimeCalc.ContainsKey(key)) return -1;
-        if (CountDownTimeManager.TimeCalc.GetTimeCalc(key).StartTime < 0) return -1;
-        return Time.realtimeSinceStartup - CountDownTimeManager.TimeCalc.GetTimeCalc(key).StartTime;
+        if (!TimeCalc.ContainsKey(key)) return -1;
+        if (TimeCalc.GetTimeCalc(key).StartTime < 0) return -1;
+        return Time.realtimeSinceStartup - TimeCalc.GetTimeCalc(key).StartTime;
     }
 
     private bool IsTimeCalcKeyExist(string key)
     {
-        return CountDownTimeManager.TimeCalc.ContainsKey(key);
+        return TimeCalc.ContainsKey(key);
     }
 
 
-    public bool AddEveryDelegateToTimeCalc(CountDownTimeDefine.CountDownType key, float duration, CountDownTimeManager.TimeCalcIntDelegate intDelegate = null)
+    public bool AddEveryDelegateToTimeCalc(CountDownTimeDefine.CountDownType key, float duration, TimeCalcIntDelegate intDelegate = null)
     {
         return AddEveryDelegateToTimeCalc(key.ToString(), duration,intDelegate);
     }
 
-    public bool AddEveryDelegateToTimeCalc(string key, float duration, CountDownTimeManager.TimeCalcIntDelegate intDelegate=null)
+    public bool AddEveryDelegateToTimeCalc(string key, float duration, TimeCalcIntDelegate intDelegate=null)
     {
         if (IsTimeCalcKeyExist(key))
         {
             this.RemoveFromTimeCalc(key);
         }
 
-        if (CountDownTimeManager.TimeCalc.ContainsKey(key)) return false;
+        if (TimeCalc.ContainsKey(key)) return false;
 
         if (intDelegate != null)
             intDelegate((int)duration);
@@ -102,7 +102,7 @@ public class CountDownTimeManager : Singleton<CountDownTimeManager>
         if (duration <= 0) return false;
 
 
-        CountDownTimeManager.TimeCalc.TimeCalcList.Add(new CountDownTimeManager.TimeCalc() {
+        TimeCalc.TimeCalcList.Add(new TimeCalc() {
             key = key,
             IsOverTime =  true,
             StartTime = -1,
@@ -121,7 +121,7 @@ public class CountDownTimeManager : Singleton<CountDownTimeManager>
     /// <param name="duration"></param>
     /// <param name="intDelegate"></param>
     /// <returns></returns>
-    public string AddEveryDelegateToTimeCalc( float duration, CountDownTimeManager.TimeCalcIntDelegate intDelegate = null)
+    public string AddEveryDelegateToTimeCalc( float duration, TimeCalcIntDelegate intDelegate = null)
     {
         string key = GuidGenerator.GenerateGUID(ObjectType.CountDown).ToString();
         AddEveryDelegateToTimeCalc(key, duration, intDelegate);
@@ -131,9 +131,9 @@ public class CountDownTimeManager : Singleton<CountDownTimeManager>
 
     private void StartCalc(string key)
     {
-        if (!CountDownTimeManager.TimeCalc.ContainsKey(key)) return;
-        CountDownTimeManager.TimeCalc.GetTimeCalc(key).IsOverTime = false;
-        CountDownTimeManager.TimeCalc.GetTimeCalc(key).StartTime = Time.realtimeSinceStartup;
+        if (!TimeCalc.ContainsKey(key)) return;
+        TimeCalc.GetTimeCalc(key).IsOverTime = false;
+        TimeCalc.GetTimeCalc(key).StartTime = Time.realtimeSinceStartup;
     }
 
     public bool RemoveFromTimeCalc(CountDownTimeDefine.CountDownType key)
@@ -144,9 +144,9 @@ public class CountDownTimeManager : Singleton<CountDownTimeManager>
     public bool RemoveFromTimeCalc(string key)
     {
         this.StopCalc(key);
-        if (!CountDownTimeManager.TimeCalc.ContainsKey(key)) return false;
+        if (!TimeCalc.ContainsKey(key)) return false;
 
-        CountDownTimeManager.TimeCalc.TimeCalcList.Remove( CountDownTimeManager.TimeCalc.GetTimeCalc(key));
+        TimeCalc.TimeCalcList.Remove( TimeCalc.GetTimeCalc(key));
         return true;
     }
 
@@ -155,22 +155,22 @@ public class CountDownTimeManager : Singleton<CountDownTimeManager>
 
         if (Time.realtimeSinceStartup - _timeCalcLastTime > 1f)
         {
-            List<CountDownTimeManager.TimeCalc> timeCalcList = new List<TimeCalc> ();
-			foreach(CountDownTimeManager.TimeCalc x in CountDownTimeManager.TimeCalc.TimeCalcList){
-				if (x.DelegateMode == 1 && x.StartTime >= 0 && x.IsOverTime == false)
+            List<TimeCalc> runningCalcs = new List<TimeCalc> ();
+			foreach(TimeCalc timeCalc in TimeCalc.TimeCalcList){
+				if (timeCalc.DelegateMode == 1 && timeCalc.StartTime >= 0 && timeCalc.IsOverTime == false)
 				{
-					timeCalcList.Add(x);
+					runningCalcs.Add(timeCalc);
 				}
 			}
 
-            for (int i = 0; i < timeCalcList.Count; i++)
+            for (int i = 0; i < runningCalcs.Count; i++)
             {
-                if (Time.realtimeSinceStartup - timeCalcList[i].StartTime > timeCalcList[i].OverTimeDuration)
+                if (Time.realtimeSinceStartup - runningCalcs[i].StartTime > runningCalcs[i].OverTimeDuration)
                 {
-                    timeCalcList[i].IsOverTime = true;
+                    runningCalcs[i].IsOverTime = true;
                 }
-                if (timeCalcList[i].TimeCalcInt_Delegate != null)
-                        timeCalcList[i].TimeCalcInt_Delegate((int)timeCalcList[i].OverTimeDuration - (int)this.GetCalcTime(timeCalcList[i].key));
+                if (runningCalcs[i].TimeCalcInt_Delegate != null)
+                        runningCalcs[i].TimeCalcInt_Delegate((int)runningCalcs[i].OverTimeDuration - (int)this.GetCalcTime(runningCalcs[i].key));
             }
             
             _timeCalcLastTime = Time.realtimeSinceStartup;

@@ -63,7 +63,7 @@ public class IOSCallBack
             LogManager.LogWarning("php sdk", "loginVerify:" + this._loginVerifyURL);
 
 
-            System.Net.HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
+            HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
             request.Method = "GET";
             request.ContentType = "text/html;charset=UTF-8";
 

@@ -49,15 +49,14 @@ public class LotteryControl : MonoBehaviour
     IEnumerator SpinTheWheel(float randomTime, int maxIndex)
     {
         Spinning = true;
-        float time;
-        time = 0;
-        var spinTime = SystemTimeManager.ServerTime;
+        float time = 0;
+        var lastStepTime = SystemTimeManager.ServerTime;
         while (time < randomTime)
         {
             // A step happens only once the server-time gap since the last step exceeds time. That
             // value grows with _currentIndex, so steps slow down, and the loop ends when
             // _currentIndex reaches maxIndex.
-            if (_currentIndex <= maxIndex && SystemTimeManager.ServerTime - spinTime > time)
+            if (_currentIndex <= maxIndex && SystemTimeManager.ServerTime - lastStepTime > time)
             {
                 for (int i = 0; i < Selects.Length; i++)
                 {
@@ -65,7 +64,7 @@ public class LotteryControl : MonoBehaviour
                 }
 
                 _currentIndex++;
-                spinTime = SystemTimeManager.ServerTime;
+                lastStepTime = SystemTimeManager.ServerTime;
             }
             time = randomTime / maxIndex * _currentIndex;
             yield return null;
@@ -82,7 +81,7 @@ public class LotteryControl : MonoBehaviour
 
     void SetSelectActive()
     {
-        int index = 0;
+        int toggleCount = 0;
         bool active = true;
 
         // Cancels any earlier blink first. Spinning stays true until six 0.2 s toggles finish, the
@@ -91,10 +90,10 @@ public class LotteryControl : MonoBehaviour
         TaskQueueManager.StopGroup("SelectActive");
         TaskQueueManager.LoopAction(() =>
         {
-            index++;
+            toggleCount++;
             active = !active;
             Selects[_index].SetActiveSilent(active);
-            if (index == 6)
+            if (toggleCount == 6)
             {
                 Spinning = false;
                 TaskQueueManager.StopGroup("SelectActive");

@@ -41,16 +41,15 @@ public class ZhuanPanControl : MonoBehaviour
     IEnumerator SpinTheWheel(float time, float maxAngle)
     {
         Spinning = true;
-        float currentWheelSpeed;
-        currentWheelSpeed = 0;
+        float elapsed = 0;
         float localEulerAngleZ = transform.eulerAngles.z;
         float localEulerAngleZLast = localEulerAngleZ;
-        while (currentWheelSpeed < time)
+        while (elapsed < time)
         {
             // The wheel moves in whole sectors. It jumps one sector whenever the curve's target
             // angle has moved a sector past the last shown angle.
             if (Math.Abs((maxAngle - localEulerAngleZ) *
-                         AnimationCurve.Evaluate(currentWheelSpeed / time) - localEulerAngleZLast) >= _everyAngle)
+                         AnimationCurve.Evaluate(elapsed / time) - localEulerAngleZLast) >= _everyAngle)
             {
                 localEulerAngleZLast -= _everyAngle;
                 transform.eulerAngles = new Vector3(0, 0, localEulerAngleZLast);
@@ -63,7 +62,7 @@ public class ZhuanPanControl : MonoBehaviour
 
             // Progress runs at 1.2 times real time, so the spin lasts time / 1.2 seconds (3 gives
             // 2.5 s).
-            currentWheelSpeed += Time.deltaTime * 1.2f;
+            elapsed += Time.deltaTime * 1.2f;
             yield return null;
         }
 

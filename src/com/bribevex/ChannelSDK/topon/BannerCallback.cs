@@ -36,17 +36,16 @@ namespace com.bribevex.ChannelSDK.topon
         {
             // Showing and then scheduling a reload on every load keeps the banner refreshing on
             // its own, because each reload that succeeds lands back here.
-            LogManager.LogWarning(new object[] { string.Concat("Developer callback onAdLoad :" + unitId) });
+            LogManager.LogWarning("Developer callback onAdLoad :" + unitId);
             adReady = true;
             IdiomSDKManager.showBannerAd();
-            // The reload is queued 50 units of the task queue's delay after showing rather than
-            // run at once.
+            // The reload is queued 50 seconds after showing rather than run at once.
             ManagerMediator.TaskQueueManager.DelayAction(()=> { IdiomSDKManager.reloadBnner(); }, 50);
         }
 
         public void onAdLoadFail(string unitId, string code, string message)
         {
-            LogManager.LogWarning(new object[] { string.Concat("Developer callback onAdLoadFail : : " + unitId + "--code:" + code + "--msg:" + message) });
+            LogManager.LogWarning("Developer callback onAdLoadFail : : " + unitId + "--code:" + code + "--msg:" + message);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace com.bribevex.ChannelSDK.topon
 
         public void initFail(string msg)
         {
-            Debug.Log(string.Concat("Developer callback SDK initFail:" + msg));
+            Debug.Log("Developer callback SDK initFail:" + msg);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace com.bribevex.ChannelSDK.topon
 
         public void onInterstitialAdClick(string unitId, ATCallbackInfo callbackInfo)
         {
-            Debug.Log(string.Concat("Developer callback onInterstitialAdClick :" + unitId));
+            Debug.Log("Developer callback onInterstitialAdClick :" + unitId);
         }
 
         /// <summary>
@@ -24,14 +24,14 @@ namespace com.bribevex.ChannelSDK.topon
         /// </summary>
         public void onInterstitialAdClose(string unitId, ATCallbackInfo callbackInfo)
         {
-            Debug.Log(string.Concat("Developer callback onInterstitialAdClose :" + unitId));
+            Debug.Log("Developer callback onInterstitialAdClose :" + unitId);
             showEndHandler();
             IdiomSDKManager.loadInterstitialAd();
         }
 
         public void onInterstitialAdEndPlayingVideo(string unitId, ATCallbackInfo callbackInfo)
         {
-            Debug.Log(string.Concat("Developer callback onInterstitialAdEndPlayingVideo :" + unitId));
+            Debug.Log("Developer callback onInterstitialAdEndPlayingVideo :" + unitId);
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace com.bribevex.ChannelSDK.topon
         public void onInterstitialAdFailedToPlayVideo(string unitId, string code, string message)
         {
             showEndHandler();
-            Debug.Log(string.Concat("Developer callback onInterstitialAdFailedToPlayVideo :" + unitId + "--code:" + code + "--msg:" + message));
+            Debug.Log("Developer callback onInterstitialAdFailedToPlayVideo :" + unitId + "--code:" + code + "--msg:" + message);
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace com.bribevex.ChannelSDK.topon
         /// </summary>
         public void onInterstitialAdLoad(string unitId)
         {
-            Debug.Log(string.Concat("Developer callback onInterstitialAdLoad :" + unitId));
+            Debug.Log("Developer callback onInterstitialAdLoad :" + unitId);
             if(loadSuccessAction != null)
             {
                 loadSuccessAction();
@@ -59,7 +59,7 @@ namespace com.bribevex.ChannelSDK.topon
 
         public void onInterstitialAdLoadFail(string unitId, string code, string message)
         {
-            Debug.Log(string.Concat("Developer callback onInterstitialAdLoadFail :" + unitId + "--code:" + code + "--msg:" + message));
+            Debug.Log("Developer callback onInterstitialAdLoadFail :" + unitId + "--code:" + code + "--msg:" + message);
         }
 
         /// <summary>
@@ -71,12 +71,12 @@ namespace com.bribevex.ChannelSDK.topon
             {
                 loadSuccessAction();
             }
-            Debug.Log(string.Concat("Developer callback onInterstitialAdShow :" + unitId));
+            Debug.Log("Developer callback onInterstitialAdShow :" + unitId);
         }
 
         public void onInterstitialAdStartPlayingVideo(string unitId, ATCallbackInfo callbackInfo)
         {
-            Debug.Log(string.Concat("Developer callback onInterstitialAdStartPlayingVideo :" + unitId));
+            Debug.Log("Developer callback onInterstitialAdStartPlayingVideo :" + unitId);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace com.bribevex.ChannelSDK.topon
         public void onInterstitialAdFailedToShow(string unitId)
         {
             showEndHandler();
-            Debug.Log(string.Concat("Developer callback onInterstitialAdFailedToShow :" + unitId));
+            Debug.Log("Developer callback onInterstitialAdFailedToShow :" + unitId);
         }
         /// <summary>
         /// The show-end action is delayed by 0.2 through the task queue rather than called inside
