@@ -137,14 +137,14 @@ namespace com.bribevex.Common
         public int GetAppVersion()
         {
             var packageName=NativeCodeGlobalInterface.GetPackageName();
-            var dataObj=GetAppByBundleID(packageName.Trim());
+            var info=GetAppByBundleID(packageName.Trim());
             // GetAppByBundleID answers an unknown package with the fallback entry, whose version
             // is then used here.
-            if (dataObj == null)
+            if (info == null)
             {
                 return Version.GetVersionNum();
             }
-            return Version.GetVersionNum(dataObj.Version);
+            return Version.GetVersionNum(info.Version);
         }
 
         public string GetAppDownloadUrl()
@@ -257,15 +257,15 @@ namespace com.bribevex.Common
         public bool IsForceUpdate()
         {
             var packageName=NativeCodeGlobalInterface.GetPackageName();
-            var obj = GetAppByBundleID(packageName.Trim());
+            var info = GetAppByBundleID(packageName.Trim());
             
             
-            if (obj == null)
+            if (info == null)
             {
                 return false;
             }
 
-            return obj.ForceUpdate.Trim() != "0";
+            return info.ForceUpdate.Trim() != "0";
         }
 
         /// <summary>
@@ -279,20 +279,20 @@ namespace com.bribevex.Common
             // AppInfoConfig instance would still answer from the global one.
             var next = ConfigManager.AppInfoConfig.GetAppNextVersion();
             var nexts = ConfigManager.AppInfoConfig.GetAppNextVersions();
-            var f = false;
+            var isNextVersion = false;
             if (version.Equals(next))
             {
-                f = true;
+                isNextVersion = true;
             }
             else
             {
                 if (nexts.Contains(version))
                 {
-                    f = true;
+                    isNextVersion = true;
                 }
             }
-            LogManager.LogWarning("next version : " + next + ", nexts : " + nexts + ", f : " + f);
-            return f;
+            LogManager.LogWarning("next version : " + next + ", nexts : " + nexts + ", f : " + isNextVersion);
+            return isNextVersion;
         }
 
         public bool IsAndroidNextVersion()

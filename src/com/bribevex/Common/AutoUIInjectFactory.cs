@@ -40,24 +40,24 @@ namespace com.bribevex.Common
                 // filled; private or static fields are skipped.
                 if (field.IsDefined(typeof (AutoUIInjectAttribute), true))
                 {
-                    AutoUIInjectAttribute[] attribute = field.GetCustomAttributes(typeof (AutoUIInjectAttribute), true) as AutoUIInjectAttribute[];
-                    if (null!=attribute&&attribute.Length>0&&null!=attribute[0])
+                    AutoUIInjectAttribute[] attributes = field.GetCustomAttributes(typeof (AutoUIInjectAttribute), true) as AutoUIInjectAttribute[];
+                    if (null!=attributes&&attributes.Length>0&&null!=attributes[0])
                     {
                         if (field.FieldType.IsArray)
                         {
                             // Array fields use the attribute's Paths, one element per path; IsSelf
                             // is not consulted here.
-                            SetArrayFiledWithNames(field, uiTransform, uiClassObject, attribute[0].Paths, onClickDelegate);
+                            SetArrayFiledWithNames(field, uiTransform, uiClassObject, attributes[0].Paths, onClickDelegate);
                         }
                         else
                         {
-                            // The first non-empty path wins; otherwise the field name is used as
-                            // the child path, so a field named "Btn" looks up child "Btn".
+                            // The first path is used when it is non-empty; otherwise the field name
+                            // is the child path, so a field named "Btn" looks up child "Btn".
                             string fieldName =
-                                null != attribute[0].Paths && attribute[0].Paths.Length > 0 && !string.IsNullOrEmpty(attribute[0].Paths[0])
-                                    ? attribute[0].Paths[0]
+                                null != attributes[0].Paths && attributes[0].Paths.Length > 0 && !string.IsNullOrEmpty(attributes[0].Paths[0])
+                                    ? attributes[0].Paths[0]
                                     : field.Name;
-                            SetFiledWithName(field, uiTransform, uiClassObject, attribute[0].IsSelf, fieldName, onClickDelegate);
+                            SetFiledWithName(field, uiTransform, uiClassObject, attributes[0].IsSelf, fieldName, onClickDelegate);
                         }
                     }
                 }

@@ -2,8 +2,7 @@
 namespace com.bribevex.Common
 {
     /// <summary>
-    /// Close-up values for SPG fire. The layout matches the rocket gun config, but the JSON is
-    /// separate.
+    /// Close-up values for SPG fire, read from their own JSON.
     /// </summary>
     public class BattleTeXieSPGConfig : BattleTeXieAbstractConfig
     {

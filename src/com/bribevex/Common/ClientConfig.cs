@@ -28,9 +28,6 @@ namespace com.bribevex.Common
         public float ShowWaitServerUITime;              // 等待服务器响应的UI提示的时间, 单位: 秒 
         public float LiuHaiScreenEdgeDistance;          // 适配刘海屏U型那种不对称状态和正方形状态
         public float ShowWaitServerUITimeAfterCGLogin;  // CG登陆后等待服务器响应式UI提示时间
-        /// <summary>
-        /// Unit is presumably seconds, like the wait UI times above.
-        /// </summary>
         public float WaitServerResponseTimeout;         // 等待服务器响应超时时间 
         public bool ShowScreenBlur;                     // 是否显示磨砂玻璃效果
         /// <summary>

@@ -166,7 +166,7 @@ namespace com.bribevex.Common
         public float HallCameraAmendFieldOfView
         {
             // Adds ten degrees of view for each unit of screen ratio difference. For example, a
-            // base of 30 and a diff of 0.5 gives 40. Computed on each read.
+            // base of 30 and a diff of 0.5 gives 35. Computed on each read.
             get { return HallCameraFieldOfView + ManagerMediator.ScreenDevice.ScreenRatioDiff * 10; }
         }
     }

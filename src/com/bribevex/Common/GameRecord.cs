@@ -61,7 +61,7 @@ namespace com.bribevex.Common
 			SaveAccoundInfo (account,password,this.Account.LastChannel,this.Account.SDKData);
 		}
 
-		public void SaveAccoundInfo(string account, string password,string channelID,SDKData sDKData) {
+		public void SaveAccoundInfo(string account, string password,string channelID,SDKData sdkData) {
 			if (string.IsNullOrEmpty(account)) {
 				return;
 			} 
@@ -82,7 +82,7 @@ namespace com.bribevex.Common
 			}	
 			_account.LastPassword = password;
 			_account.LastChannel = channelID;
-			_account.SDKData = sDKData;
+			_account.SDKData = sdkData;
 			Save ();
 		}
 

@@ -103,13 +103,13 @@ namespace com.bribevex.Common
         {
             // The singleton subscribes to Unity's log callback on construction. OnDestroy removes
             // it, so that a disposed instance stops writing files.
-            UnityEngine.Application.logMessageReceived += OutPutLog;
+            Application.logMessageReceived += OutPutLog;
             _PlayCombatStatus = false;
-            _logStorePath = string.Concat(UnityEngine.Application.persistentDataPath, "/log/");
+            _logStorePath = string.Concat(Application.persistentDataPath, "/log/");
             // Watch reports share the live log folder. MoveLogDirectory therefore carries the csv
             // and txt reports away together with the level logs when compressing.
-            _watchLogPath = string.Concat(UnityEngine.Application.persistentDataPath, "/log/");
-            _logZipStorePath = string.Concat(UnityEngine.Application.persistentDataPath, "/logzip/");
+            _watchLogPath = string.Concat(Application.persistentDataPath, "/log/");
+            _logZipStorePath = string.Concat(Application.persistentDataPath, "/logzip/");
             _watchLogList = new List<string>();
             _stopwatch = new Stopwatch();
             _atlasObjList = new Hashtable();
@@ -131,7 +131,7 @@ namespace com.bribevex.Common
 
         public void OnDestroy()
         {
-            UnityEngine.Application.logMessageReceived -= OutPutLog;
+            Application.logMessageReceived -= OutPutLog;
             _stopwatchDict.Clear();
             _watchLogList.Clear();
         }
@@ -906,7 +906,7 @@ namespace com.bribevex.Common
             {
                 // A fresh GUID folder under the temp cache gives a destination that cannot already
                 // hold files, since DirectoryCopy copies without overwrite.
-                var tempDir = Path.Combine(UnityEngine.Application.temporaryCachePath, Guid.NewGuid().ToString());
+                var tempDir = Path.Combine(Application.temporaryCachePath, Guid.NewGuid().ToString());
                 DirectoryMove(_logStorePath, tempDir);
                 return tempDir;
             }
@@ -1094,7 +1094,7 @@ namespace com.bribevex.Common
         {
             var destFileName =
                 Path.ChangeExtension(DateTime.Now.ToString("yyyyMMddHHmmss"), ".log");
-            destFileName = Path.Combine(UnityEngine.Application.temporaryCachePath, destFileName);
+            destFileName = Path.Combine(Application.temporaryCachePath, destFileName);
             return new FileInfo(destFileName).Create();
         }
 
@@ -1153,11 +1153,11 @@ namespace com.bribevex.Common
             }
 
             var objAtlasList = string.Empty;
-            foreach (var name1 in assetNames)
+            foreach (var assetName in assetNames)
             {
                 // Each name is prefixed with "+++", so the list also starts with it. For example,
                 // two atlases A and B give "+++A+++B".
-                objAtlasList = objAtlasList + "+++" + name1;
+                objAtlasList = objAtlasList + "+++" + assetName;
             }
 
             var s = "预设体名字:" + t + "图集数量:" + assetNames.Count + "图集的名字:" + objAtlasList;
@@ -1233,9 +1233,9 @@ namespace com.bribevex.Common
                 var head = "预设体名字\tsetPassCalls\tTotal DrawCall\tBatch\tStatic Batch DC\tStatic Batch\tDynamicBatch DC\tDynamicBatch\tTri\tVer\tAnimationsCout";
                 sb.AppendLine(head);
                 // Hashtable enumeration order is unspecified, so rows may appear in any order.
-                foreach (DictionaryEntry temp in DrawCallList)
+                foreach (DictionaryEntry entry in DrawCallList)
                 {
-                    sb.AppendLine((string) temp.Value);
+                    sb.AppendLine((string) entry.Value);
                 }
 
                 FileUtils.WriteAllText(_watchLogPath + "DrawCallList.csv", sb.ToString());
@@ -1280,8 +1280,8 @@ namespace com.bribevex.Common
             foreach (var file in files)
             {
                 var assetPath = PathUtils.GetResourcePathFromFullPath(file);
-                var assetPath1 = PathUtils.GetPathWithoutExtension(assetPath);
-                var gameObject = Resources.Load(assetPath1) as GameObject;
+                var loadPath = PathUtils.GetPathWithoutExtension(assetPath);
+                var gameObject = Resources.Load(loadPath) as GameObject;
                 if (gameObject == null)
                 {
                     continue;
@@ -1328,9 +1328,9 @@ namespace com.bribevex.Common
             //输出引用图片的关系表
             var sb = new StringBuilder();
             sb.AppendLine("所属图集\t图片名字\t预设体总数\t预设体名字\t");
-            foreach (var temp in report)
+            foreach (var entry in report)
             {
-                var spriteId = StringUtils.ToEnum<SpriteId>(temp.Key);
+                var spriteId = StringUtils.ToEnum<SpriteId>(entry.Key);
                 //查询下这个spriteid所属图集啥
                 var spriteData = ManagerMediator.DataManager.GetTableData<TableTemplateSprite>((int)spriteId);
                 if (spriteData == null)
@@ -1339,8 +1339,8 @@ namespace com.bribevex.Common
                     continue;
                 }
                 var atlasName = spriteData.AtlasResourcePath.Split('/')[2];
-                var s = atlasName + "\t" + temp.Key + "\t" + temp.Value.Count;
-                foreach (var spriteName in temp.Value)
+                var s = atlasName + "\t" + entry.Key + "\t" + entry.Value.Count;
+                foreach (var spriteName in entry.Value)
                 {
                     s = s + "\t" + spriteName;
                 }
@@ -1374,7 +1374,7 @@ namespace com.bribevex.Common
             {
                 _playCombatFpsData.Add(fps);
                 // Times are seconds since combat status last turned true, taken from Time.time.
-                _palyComboatFpsTime.Add(UnityEngine.Time.time - _oldTime);
+                _palyComboatFpsTime.Add(Time.time - _oldTime);
             }
         }
 
@@ -1388,7 +1388,7 @@ namespace com.bribevex.Common
                 _PlayCombatStatus = value;
                 if (_PlayCombatStatus)
                 {
-                    _oldTime = UnityEngine.Time.time;
+                    _oldTime = Time.time;
                 }
             }
         }
@@ -1420,7 +1420,7 @@ namespace com.bribevex.Common
         public void AtlasCollectionAllData()
         {
             //默认读取Resources/Prefabs/UIs
-            var atlasCount = new Dictionary<string,  List<string>>();
+            var atlasPrefabs = new Dictionary<string,  List<string>>();
             var filePath = PathUtils.GetFullPathFromResourcePath("Prefabs/UIs");
             var files = PathUtils.GetFilesInDirectory(filePath, "*.prefab", true);
             if (files == null || files.Count <= 0)
@@ -1432,8 +1432,8 @@ namespace com.bribevex.Common
             foreach (var file in files)
             {
                 var assetPath = PathUtils.GetResourcePathFromFullPath(file);
-                var assetPath1 = PathUtils.GetPathWithoutExtension(assetPath);
-                var gameObject = Resources.Load(assetPath1) as GameObject;
+                var loadPath = PathUtils.GetPathWithoutExtension(assetPath);
+                var gameObject = Resources.Load(loadPath) as GameObject;
                 if (gameObject == null)
                 {
                     continue;
@@ -1463,7 +1463,7 @@ namespace com.bribevex.Common
                     
                     var atlasName = spriteData.AtlasResourcePath.Split('/')[2];
                     List<string> prefabList = null;
-                    if (atlasCount.TryGetValue(atlasName, out prefabList))
+                    if (atlasPrefabs.TryGetValue(atlasName, out prefabList))
                     {
                         if (!prefabList.Contains(gameObject.name))
                         {
@@ -1473,17 +1473,17 @@ namespace com.bribevex.Common
                     else
                     {
                         prefabList = new List<string>{gameObject.name};
-                        atlasCount.Add(atlasName, prefabList);
+                        atlasPrefabs.Add(atlasName, prefabList);
                     }
                 }
             }
 
             var sb = new StringBuilder();
             sb.AppendLine("图片名字\t预设体总数\t预设体名字\t");
-            foreach (var temp in atlasCount)
+            foreach (var entry in atlasPrefabs)
             {
-                var s = temp.Key + "\t" + temp.Value.Count;
-                foreach (var spriteName in temp.Value)
+                var s = entry.Key + "\t" + entry.Value.Count;
+                foreach (var spriteName in entry.Value)
                 {
                     s = s + "\t" + spriteName;
                 }

@@ -82,10 +82,10 @@ namespace com.bribevex.Common
 			public string RoleName;
 			public string RoleLevel;
 
-			public AccountServerData(string roleName,string value)
+			public AccountServerData(string roleName,string roleLevel)
 			{
 				RoleName = roleName;
-				RoleLevel = value;
+				RoleLevel = roleLevel;
 			}
 		}
 		

@@ -20,13 +20,13 @@ namespace com.bribevex.Common
 
         public static int GetVersionNum(string version)
         {
-            int num = 0;
+            int versionNum = 0;
             string[] parts = (version ?? string.Empty).Trim().Split('.');
             for (int i = 0; i < 3; i++)
             {
-                num = num * 100 + (i < parts.Length ? parts[i].ToInt() : 0);
+                versionNum = versionNum * 100 + (i < parts.Length ? parts[i].ToInt() : 0);
             }
-            return num;
+            return versionNum;
         }
     }
 }
