@@ -1,5 +1,5 @@
 // Stands in for the AnyThink (TopOn) ad SDK's delivery of callbacks: an ad network answers later, so each
-// answer waits here (real time) and runs from the player loop's Update.
+// answer waits here (the player loop's unscaled time) and runs from the player loop's Update.
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -25,7 +25,7 @@ namespace DG.Tweening
             public float Duration;
             public float Elapsed;
             public bool Started;
-            // Sets the value for an eased progress from 0 to 1; Start is called at the first step.
+            // Start takes the start value at the first step; Apply sets the value for an eased progress from 0 to 1.
             public Action Start;
             public Action<float> Apply;
         }

@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using strange.extensions.command.api;
 using strange.extensions.command.impl;
-using strange.extensions.injector;
+using strange.extensions.injector.impl;
 using strange.extensions.signal.impl;
 
 namespace strange.extensions.command.api

@@ -3,7 +3,7 @@
 // the one cross-context binder; ContextView is the MonoBehaviour views find their context by.
 using strange.extensions.command.api;
 using strange.extensions.context.api;
-using strange.extensions.injector;
+using strange.extensions.injector.impl;
 using strange.extensions.mediation.impl;
 using UnityEngine;
 

@@ -1,11 +1,11 @@
-// Stands in for StrangeIoC's injection binder (strange.extensions.injector): bindings of a type (and a name key)
+// Stands in for StrangeIoC's injection binder (strange.extensions.injector.impl): bindings of a type (and a name key)
 // to a type, a value or a singleton, looked up here and then in the fallback (cross-context) binder; injection
 // fills [Inject] properties and then runs [PostConstruct] methods.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
 
-namespace strange.extensions.injector
+namespace strange.extensions.injector.impl
 {
     public class InjectionBinder
     {

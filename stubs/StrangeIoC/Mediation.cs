@@ -4,7 +4,7 @@
 using System;
 using System.Collections.Generic;
 using strange.extensions.context.impl;
-using strange.extensions.injector;
+using strange.extensions.injector.impl;
 using UnityEngine;
 
 namespace strange.extensions.mediation.impl

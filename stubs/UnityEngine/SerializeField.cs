@@ -1,4 +1,4 @@
-// Stands in for Unity's UnityEngine.SerializeField: marks a private field that JsonUtility reads and writes.
+// Stands in for Unity's UnityEngine.SerializeField: marks a private field that JsonUtility reads and writes and Instantiate copies.
 using System;
 
 namespace UnityEngine
